@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+
+namespace CALBEREL.Atlas.Graph
+{
+    public static class GraphAppPermissionFactory
+    {
+        /// <summary>
+        /// Maps each purpose to the permissions it needs. Purposes not listed here throw, so adding
+        /// a new enum value needs a case here.
+        /// </summary>
+        public static GraphAppPermissions Create(GraphAppPurpose graphAppPurpose)
+        {
+            switch (graphAppPurpose)
+            {
+                case GraphAppPurpose.ServerContactSync:
+                    // Every purpose needs Application-type permissions, not delegated ones.
+                    return new GraphAppPermissions(GraphAppPermissionType.Application, new HashSet<GraphPermission>
+                    {
+                        GraphPermission.ContactsRead
+                    });
+
+                case GraphAppPurpose.ServerCalendarSync:
+                    return new GraphAppPermissions(GraphAppPermissionType.Application, new HashSet<GraphPermission>
+                    {
+                        GraphPermission.CalendarsRead,
+                        GraphPermission.MailboxSettingsRead,
+                        GraphPermission.MailboxSettingsWrite,
+                    });
+
+                case GraphAppPurpose.Other:
+                    // Other requires no permissions. The set is empty but not null.
+                    return new GraphAppPermissions(GraphAppPermissionType.Application, new HashSet<GraphPermission> { });
+
+                default: throw new NotImplementedException(ResX.Ids_Ex_graph_GraphModulePermissionRequirements_ModuleTypeNotParsable(graphAppPurpose));
+            }
+        }
+    }
+}

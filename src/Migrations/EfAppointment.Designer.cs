@@ -1,0 +1,30 @@
+namespace CALBEREL.Atlas.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Infrastructure.Annotations;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Builders;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
+    public sealed partial class EfAppointment : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(EfAppointment));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "201911051630233_EfAppointment"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

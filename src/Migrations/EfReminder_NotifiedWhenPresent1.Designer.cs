@@ -1,0 +1,27 @@
+namespace CALBEREL.Atlas.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
+    public sealed partial class EfReminder_NotifiedWhenPresent1 : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(EfReminder_NotifiedWhenPresent1));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "202002121352247_EfReminder_NotifiedWhenPresent1"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

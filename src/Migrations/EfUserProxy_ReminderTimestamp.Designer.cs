@@ -1,0 +1,28 @@
+namespace CALBEREL.Atlas.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
+    public sealed partial class EfUserProxy_ReminderTimestamp : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(EfUserProxy_ReminderTimestamp));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "201905281021123_EfUserProxy_ReminderTimestamp"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

@@ -1,0 +1,19 @@
+namespace CALBEREL.Atlas.Migrations
+{
+    using System;
+    using System.Data.Entity.Migrations;
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("EntityFramework.Migrations", "6.4.4")]
+    public sealed partial class Meeting2_EfATCMeetingSettingsTemplate_IsDefaultJson : DbMigration
+    {
+        public override void Up()
+        {
+            AddColumn("dbo.EfATCMeetingSettingsTemplate", "IsDefaultJson", c => c.String(maxLength: 256));
+        }
+        
+        public override void Down()
+        {
+            DropColumn("dbo.EfATCMeetingSettingsTemplate", "IsDefaultJson");
+        }
+    }
+}

@@ -1,0 +1,40 @@
+namespace CALBEREL.Atlas.Migrations
+{
+    using System;
+    using System.Data.Entity.Migrations;
+    using System.CodeDom.Compiler;
+    using System.Resources;
+
+    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
+    public sealed class Reminder_IsNotifyWhenPresent : DbMigration, System.Data.Entity.Migrations.Infrastructure.IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(Reminder_IsNotifyWhenPresent));
+
+        string System.Data.Entity.Migrations.Infrastructure.IMigrationMetadata.Id
+        {
+            get { return "201906240756417_Reminder_IsNotifyWhenPresent"; }
+        }
+
+        string System.Data.Entity.Migrations.Infrastructure.IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+
+        string System.Data.Entity.Migrations.Infrastructure.IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+
+        public override void Up()
+        {
+            AddColumn("dbo.EfReminder", "IsNotifyWhenPresent", c => c.Boolean(nullable: false));
+        }
+        
+        public override void Down()
+        {
+            DropColumn("dbo.EfReminder", "IsNotifyWhenPresent");
+        }
+
+
+    }
+}

@@ -1,0 +1,9 @@
+namespace CALBEREL.Atlas.Security
+{
+    public class ATSecAccessCheck
+    {
+        public ATSecAccessCheck()
+        {
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+
+namespace CALBEREL.Atlas.Security
+{
+
+  /// <summary>
+  /// This attribute is registered using our security manager. Registration can
+  /// be done within the assembly annotation inside a file from calberel which is
+  /// called AssemblyInfo.cs.
+  /// 
+  /// Here is an example.
+  /// [assembly: ATWellknownGroupAttribute("XSAnonym", "00000006-0000-0000-c000-000000000046", false)]
+  /// 
+  ///</summary>
+  [Serializable()]
+  [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
+  public class ATWellknownGroupAttribute : ATWellknownActorAttribute
+  {
+    /// <exclude/>
+    public ATWellknownGroupAttribute(
+      string          a_name, 
+      string          a_sGuid, 
+      bool            a_bVirtual) 
+      :
+        base(a_name, a_sGuid, a_bVirtual)
+    {}
+
+  }
+}

@@ -1,0 +1,165 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using CALBEREL.Atlas;
+
+namespace CALBEREL.Atlas.Security
+{
+    /// <summary>
+    /// A generic cache mechanism to store sip xmpp adress of a specific object for a specific right.
+    /// </summary>
+    class CacheRoleHolderSipXmppAddresses
+    {
+
+        #region internal methods
+
+        /// <summary>
+        /// Clears the entire cache.
+        /// </summary>
+        internal void Clear()
+        {
+            // All readers are blocked while the whole cache is dropped, so no Get sees a partly
+            // cleared table.
+            m_writerLock.EnterWriteLock();
+            try
+            {
+                m_cache.Clear();
+                return;
+            }
+            finally
+            {
+                m_writerLock.ExitWriteLock();
+            }
+        }
+
+        /// <summary>
+        /// Drops every cached right for the user and for the user's public container when the
+        /// change flags mark a VIP, changed or removed relationship; other flags leave the cache
+        /// untouched.
+        /// </summary>
+        internal void Clear ( ATOnEmptyUserCacheParams aParams )
+        {
+            m_writerLock.EnterWriteLock();
+            try
+            {
+                // The VIP case and the changed/removed case remove the same two keys; Remove on a
+                // missing key does nothing, so running both is harmless.
+                if(aParams.RelationshipChanges.HasFlag(ATOnEmptyUserCacheParams.UserRelationshipChanges.Vip))
+                {
+                    m_cache.Remove(aParams.UserGuid);
+                    m_cache.Remove(aParams.UserPublicContainerGuid);
+                }
+
+                if (aParams.RelationshipChanges.HasFlag(ATOnEmptyUserCacheParams.UserRelationshipChanges.Changed) 
+                    || aParams.RelationshipChanges.HasFlag(ATOnEmptyUserCacheParams.UserRelationshipChanges.Removed))
+                {
+                    m_cache.Remove(aParams.UserGuid);
+                    m_cache.Remove(aParams.UserPublicContainerGuid);
+                }
+            }
+            finally
+            {
+                m_writerLock.ExitWriteLock();
+            }
+        }
+
+        /// <summary>
+        /// Gets the value stored for the specified object and right.
+        /// </summary>
+        /// <param name="a_parentGuid">The Guid of the object.</param>
+        /// <param name="a_right">The right.</param>
+        /// <param name="a_list">Upon return, contains the stored list, if any.</param>
+        /// <returns>true if a value is stored for the specified object and right.</returns>
+        internal bool Get(ATGuid a_parentGuid, string a_right, ref HashSet<string> a_list)
+        {
+            // An empty right name is rejected just like null, because empty is never a valid key
+            // here.
+            if (string.IsNullOrEmpty(a_right))
+                throw new System.ArgumentNullException();
+
+            // The out value is reset first so every false return leaves the caller with null.
+            a_list = null;
+                    
+            m_writerLock.EnterReadLock();
+            try
+            {
+                Dictionary<string, HashSet<string>> rightsList;
+                if(!m_cache.TryGetValue(a_parentGuid, out rightsList))
+                    return false;
+                // An entry stored under a Guid may hold a null inner table; it is treated as a
+                // miss.
+                if (rightsList == null)
+                    return false;
+                else
+                {
+                    HashSet<string> list;
+                    if(!rightsList.TryGetValue(a_right, out list))
+                    {
+                        return false;
+                    }
+                    // The cached set object itself is returned, not a copy, so a caller that adds
+                    // to it changes the cache for all readers.
+                    a_list = list;
+                    return true;
+                }
+            }
+            finally
+            {
+                m_writerLock.ExitReadLock();
+            }
+        }
+
+
+        /// <summary>
+        /// Stores the value in the cache.
+        /// </summary>
+        /// <param name="a_parentGuid">The Guid for whhich the value should be stored.</param>
+        /// <param name="a_right">The right for which the value should be stored.</param>
+        /// <param name="a_list">The value to store.</param>
+        internal void Set(ATGuid a_parentGuid, string a_right, HashSet<string> a_list)
+        {
+            if (string.IsNullOrEmpty(a_right))
+                throw new System.ArgumentNullException();
+
+            // The set is stored by reference; a null set may be stored and will later come back
+            // from Get with true.
+            m_writerLock.EnterWriteLock();
+            try
+            {
+                Dictionary<string, HashSet<string>> rightsList;
+                // An existing inner table for the Guid keeps its other rights; only this right is
+                // overwritten.
+                if (m_cache.TryGetValue(a_parentGuid, out rightsList))
+                    rightsList[a_right] = a_list;
+                else
+                {
+                    rightsList = new Dictionary<string, HashSet<string>>();
+                    rightsList[a_right] = a_list;
+                    m_cache[a_parentGuid] = rightsList;
+                }
+            }
+            finally
+            {
+                m_writerLock.ExitWriteLock();
+            }
+        }
+
+        #endregion
+
+        #region private member variables
+
+        /// <summary>
+        /// The actual cache.
+        /// </summary>
+        internal Dictionary<ATGuid, Dictionary<string, HashSet<string>>> m_cache = new Dictionary<ATGuid, Dictionary<string, HashSet<string>>>();
+
+        /// <summary>
+        /// ReaderWriterLockSlim for thread synchronization.
+        /// </summary>
+        ReaderWriterLockSlim m_writerLock = new ReaderWriterLockSlim(LockRecursionPolicy.NoRecursion);
+
+
+        #endregion
+
+    }
+}
