@@ -8,7 +8,7 @@ using CALBEREL.Atlas;
 using CALBEREL.Atlas.Log;
 using CALBEREL.Atlas.User;
 using CALBEREL.Atlas.Data;
-using Microsoft.Practices.Unity;
+using Unity;
 using CALBEREL.Atlas.Connection;
 using CALBEREL.Atlas.Loader;
 

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.Serialization;
-using Microsoft.Practices.Unity;
+using Unity;
 using CALBEREL.Atlas;
 using CALBEREL.Atlas.Resource;
 

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using CALBEREL.Atlas;
 using CALBEREL.Atlas.Resource;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace CALBEREL.Atlas.Security
 {
