@@ -25,7 +25,7 @@ namespace CALBEREL.Atlas
         /// </summary>
         public void Clear()
         {
-            lock (m_syncRoot)
+            lock (m_queue)
             {
                 m_queue.Clear();
                 m_dictionary.Clear();
@@ -72,7 +72,7 @@ namespace CALBEREL.Atlas
             // stored default value.
             if (m_semaphore.WaitOne(a_waitTime))
             {
-                return Dequeue();
+                return DequeueEntry();
             }
             else
             {
@@ -86,6 +86,17 @@ namespace CALBEREL.Atlas
         /// <returns>The next inserted value in the queue.</returns>
         public virtual TValue Dequeue()
         {//wird in ATLogDispatcher.DispatchThreadStart mehrfach ausgeführt
+            // Takes the semaphore count of the entry it removes, so a later WaitForDequeue does
+            // not return for an entry that is already gone.
+            m_semaphore.WaitOne();
+            return DequeueEntry();
+        }
+
+        /// <summary>
+        /// Removes the first queued key and returns its value; default(TValue) when the queue is empty.
+        /// </summary>
+        private TValue DequeueEntry()
+        {
             lock (m_queue)
             {
                 // An empty queue returns default instead of throwing; this happens after

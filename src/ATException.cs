@@ -11,6 +11,11 @@ namespace CALBEREL.Atlas
 	[Serializable]
 	public class ATException : Exception
 	{
+		/// <summary>
+		/// The resource text of the message, null where the message is a plain string.
+		/// </summary>
+		protected ATResourceString m_rs;
+
 		public ATException()
 		{
 		}
@@ -28,11 +33,13 @@ namespace CALBEREL.Atlas
 		public ATException(ATResourceString a_message)
 			: base(a_message == null ? null : a_message.ToString())
 		{
+			m_rs = a_message;
 		}
 
 		public ATException(ATResourceString a_message, Exception a_innerException)
 			: base(a_message == null ? null : a_message.ToString(), a_innerException)
 		{
+			m_rs = a_message;
 		}
 
 		protected ATException(SerializationInfo a_info, StreamingContext a_context)

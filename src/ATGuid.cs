@@ -90,23 +90,19 @@ namespace CALBEREL.Atlas
 		}
 
 		/// <summary>
-		/// Parses a_guid into a_result; false, and a_result unchanged, on a malformed text.
-		/// </summary>
-		public static bool TryParse(string a_guid, ref ATGuid a_result)
-		{
-			ATGuid l_result;
-			if (!TryParse(a_guid, out l_result))
-				return false;
-			a_result = l_result;
-			return true;
-		}
-
-		/// <summary>
 		/// True for the empty guid.
 		/// </summary>
 		public bool IsEmpty
 		{
 			get { return m_guid == System.Guid.Empty; }
+		}
+
+		/// <summary>
+		/// True for the empty guid, as most callers spell it.
+		/// </summary>
+		public bool IsEmptyGuid
+		{
+			get { return IsEmpty; }
 		}
 
 		/// <summary>

@@ -16,7 +16,7 @@ namespace CALBEREL.Atlas.Example
 		public static int Main()
 		{
 			string l_folder = Path.Combine(Path.GetTempPath(), "AtlasSrvExample");
-			Directory.CreateDirectory(l_folder);
+			System.IO.Directory.CreateDirectory(l_folder);
 			string l_configFile = Path.Combine(l_folder, "atlas.xml");
 			File.WriteAllText(l_configFile,
 				"<?xml version=\"1.0\" encoding=\"utf-8\"?>\n" +

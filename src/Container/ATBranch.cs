@@ -121,7 +121,7 @@ namespace CALBEREL.Atlas.Container
                 ATGuid guid = default(ATGuid);
                 // A remainder that does not parse as a guid gives an empty guid instead of an
                 // exception.
-                if (!ATGuid.TryParse(arrDN[1].Substring(10), ref guid))
+                if (!ATGuid.TryParse(arrDN[1].Substring(10), out guid))
                 {
                     return ATGuid.EmptyGuid();
                 }

@@ -8,7 +8,7 @@ namespace CALBEREL.Atlas.Data
     /// Wraps an IDbConnection with an identifier and hands out scopes that count pending database
     /// calls.
     /// </summary>
-    public class ATDataConnection 
+    public class ATDataConnection : IDisposable
     {
 
         #region Nested types
@@ -205,6 +205,17 @@ namespace CALBEREL.Atlas.Data
             // Returns a new, independent counter scope on each call. Every started scope adds one
             // pending call until it is disposed.
             return new ATDataRunningAccess(m_identifier, a_startImmediate);
+        }
+
+        /// <summary>
+        /// Disposes the wrapped connection, which closes it and returns it to the pool.
+        /// </summary>
+        public void Dispose()
+        {
+            if (m_connection != null)
+            {
+                m_connection.Dispose();
+            }
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Security;
 using System.Runtime.Serialization;
-using CALBEREL.Atlas.Configuration;
 using CALBEREL.Atlas.Resource;
 
 namespace CALBEREL.Atlas.Data

@@ -102,8 +102,7 @@ namespace CALBEREL.Atlas.Data
                     string l_parameter = CreateInputParmeter((DataColumn)m_tableColumns[a_attributeName], a_value);
                     m_sqlParameter.Add(l_parameter);
 
-                    // With negation in effect, only "NOT " is appended and the comparison itself
-                    // is left out.
+                    // With negation in effect, the comparison is wrapped in "NOT ( ... )".
                     bool not = (bool)m_not.Peek();
                     
                     if (!not)
@@ -112,7 +111,7 @@ namespace CALBEREL.Atlas.Data
                     }
                     else
                     {
-                        return "NOT ";
+                        return "NOT (" + a_attributeName + " " + a_operation + " " + l_parameter + ")";
                     }
 
                 }
@@ -128,12 +127,9 @@ namespace CALBEREL.Atlas.Data
                 // We return NULL as empty String and give this
                 // certain special case a special treatment 
 
-                string l_parameter = CreateInputParmeter((DataColumn)m_tableColumns[a_attributeName], a_value);
-                m_sqlParameter.Add(l_parameter);
-
                 bool not = (bool)m_not.Peek();
                 // This is the solution for the case when there is a not _and_ a null.
-                String sError = "(" + (not ? "NOT" : a_attributeName + " IS NULL OR " + a_attributeName + a_operation + "'')");
+                String sError = "(" + (not ? "NOT (" : "") + a_attributeName + " IS NULL OR " + a_attributeName + a_operation + "''" + (not ? "))" : ")");
                 // A null value matches either a null or an empty string in the column.
                 return sError;
             }

@@ -4,8 +4,6 @@ using System.Runtime.Remoting;
 using System.Xml.Serialization;
 
 using CALBEREL.Atlas.Resource;
-using CALBEREL.Atlas.Settings;
-using CALBEREL.Atlas.Configuration;
 using CALBEREL.Atlas.Security;
 using CALBEREL.Atlas.Loader;
 using CALBEREL.Atlas.Data;
@@ -133,9 +131,8 @@ namespace CALBEREL.Atlas.Directory
                         "Cannot delete object. " + exc1.Message
                         ); 
 	            }
-	            // Wraps the first error, keeping it as the inner exception; the RDN is passed as
-	            // the guid argument.
-	            throw new ATDirectoryDBAccessException (RDN, exc);
+	            // Wraps the first error, keeping it as the inner exception.
+	            throw new ATDirectoryDBAccessException (ObjectGuid.ToString (), exc);
             }
         }
 

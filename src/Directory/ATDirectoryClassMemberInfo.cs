@@ -84,13 +84,13 @@ namespace CALBEREL.Atlas.Directory
 
         /// <summary>
         /// Builds a field value from stored strings. Single-value kinds read only a_values[0], so
-        /// an empty array throws IndexOutOfRangeException. Enum always yields null.
+        /// an empty array throws IndexOutOfRangeException.
         /// </summary>
         public object CreateObject(string[] a_values)
         {
             object obj = null;
             StringCollection stringCollection;
-            object[] arrayObj;
+            Array arrayObj;
             int ind;
             DateTime dt;
             IATStringArray varId;
@@ -120,7 +120,7 @@ namespace CALBEREL.Atlas.Directory
                     // The array is made through its (int) constructor with one slot per stored
                     // value; for example 3 strings give a 3-element array.
                     arrayObj = m_constructorInfoArray.Invoke(
-                        new object[] { a_values.Length }) as object[];
+                        new object[] { a_values.Length }) as Array;
 
                     ind = 0;
                     foreach (string s in a_values)
@@ -162,8 +162,8 @@ namespace CALBEREL.Atlas.Directory
                     return varId;
 
                 case ElementType.Enum:
-                    // Enum fields cannot be rebuilt from stored text; callers get null.
-                    return null;
+                    // The stored text is the name of the enum value, as written by CreateValues.
+                    return Enum.Parse(m_fieldInfo.FieldType, a_values[0]);
 
                 case ElementType.DateTime:
                     // take always UTC for correct internal representation
@@ -186,7 +186,7 @@ namespace CALBEREL.Atlas.Directory
             string[] values = null;
             int ind = 0;
             StringCollection stringCollection;
-            object[] arrayObj;
+            Array arrayObj;
             IATStringArray varId;
 
             switch (m_type)
@@ -212,7 +212,7 @@ namespace CALBEREL.Atlas.Directory
                     return values;
 
                 case ElementType.Array:
-                    arrayObj = m_fieldInfo.GetValue(a_object) as object[];
+                    arrayObj = m_fieldInfo.GetValue(a_object) as Array;
                     values = new string[arrayObj.Length];
                     ind = 0;
                     foreach (object arrayObject in arrayObj)
@@ -227,8 +227,7 @@ namespace CALBEREL.Atlas.Directory
                     return varId.StringArrayStrings;
 
                 case ElementType.Enum:
-                    // Writes the hash code of a_object, not the field value.
-                    return new string[] { a_object.GetHashCode().ToString() };
+                    return new string[] { m_fieldInfo.GetValue(a_object).ToString() };
 
                 case ElementType.DateTime:
                     DateTime dt = (DateTime)m_fieldInfo.GetValue(a_object);

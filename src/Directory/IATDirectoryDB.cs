@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Specialized;
+using CALBEREL.Atlas.Data;
 using CALBEREL.Atlas.Query;
 
 namespace CALBEREL.Atlas.Directory

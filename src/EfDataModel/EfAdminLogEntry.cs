@@ -7,7 +7,6 @@ using System.Data.SqlTypes;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
 using System.Data.Entity.ModelConfiguration;
-using CALBEREL.TelStd;
 
 namespace CALBEREL.Atlas.EfDataModel
 {

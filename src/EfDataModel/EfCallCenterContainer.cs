@@ -1,4 +1,3 @@
-using CALBEREL.Atlas.DataModel.CallCenter;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

@@ -1,5 +1,3 @@
-using CALBEREL.Atlas.DataModel;
-using CALBEREL.Atlas.DataModel.CallCenter;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

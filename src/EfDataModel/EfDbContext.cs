@@ -10,8 +10,6 @@ using System.Data.Entity.Migrations.Infrastructure;
 using System.Data.Entity.Core;
 using System.Data.Entity.Core.Objects;
 using CALBEREL.Atlas.Migrations;
-using CALBEREL.Atlas.DebugPerformance;
-using CALBEREL.Atlas.Enums;
 using CALBEREL.Atlas.EfDataModel;
 
 namespace CALBEREL.Atlas.EfDataModel

@@ -1,4 +1,3 @@
-using CALBEREL.TelStd;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;

@@ -265,9 +265,9 @@ namespace CALBEREL.Atlas.EfDataModel {
             EMail2 = a_journalContact.EMail2;
             EMail3 = a_journalContact.EMail3;
             Web = a_journalContact.Web;
-            // Only the unmapped object is copied, so ExtraData still holds the old bytes until it
-            // is serialized again.
+            // The unmapped object and its stored bytes are copied together.
             JournalContactExtraData = a_journalContact.JournalContactExtraData;
+            ExtraData = a_journalContact.ExtraData;
         }
 
         #region database config

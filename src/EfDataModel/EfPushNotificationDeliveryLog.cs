@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
-using CALBEREL.TelStd;
 
 namespace CALBEREL.Atlas.EfDataModel
 {

@@ -1,4 +1,3 @@
-using CALBEREL.Atlas.DataModel;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;

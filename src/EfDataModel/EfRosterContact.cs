@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Data.Entity;
 using System.Data.Entity.ModelConfiguration;
-using CALBEREL.TelStd;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace CALBEREL.Atlas.EfDataModel

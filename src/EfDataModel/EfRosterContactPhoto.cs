@@ -7,7 +7,6 @@ using System.Data.SqlTypes;
 using System.Data.Entity;
 using System.Data.Entity.ModelConfiguration;
 using CALBEREL.Atlas.EfDataModel;
-using CALBEREL.TelStd;
 
 namespace CALBEREL.Atlas.EfDataModel
 {

@@ -108,7 +108,7 @@ namespace CALBEREL.Atlas.EfDataModel
 			this.ObjectGuid = a_clsGroup.Id;
 			this.DtCreated = EfDbContext.UtcNowDb;
 
-			this.Flags = a_clsGroup.Features;
+			this.Flags = (EfRosterGroupFlagEnum)a_clsGroup.Features;
 			this.Name = a_clsGroup.Name;
 
 			this.TeamContactDisplayName = (int)a_clsGroup.TeamContactDisplayName;
@@ -134,7 +134,7 @@ namespace CALBEREL.Atlas.EfDataModel
 			// The fixed-group flags are computed on every conversion from the user's default and
 			// favourites GUIDs instead of being read from the stored Flags. The default check
 			// comes first, so if both GUIDs match, only FixedGroupDefault is added.
-			CLSGroup.Feature flags = this.Flags;
+			CLSGroup.Feature flags = (CLSGroup.Feature)this.Flags;
 
 			if (a_usr.GuidRosterGroupDefault == this.ObjectGuid)
 			{

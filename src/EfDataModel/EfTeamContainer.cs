@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Data.Entity;
 using System.Data.Entity.ModelConfiguration;
-using CALBEREL.TelStd;
 
 namespace CALBEREL.Atlas.EfDataModel
 {

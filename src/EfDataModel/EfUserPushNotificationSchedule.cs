@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
-using CALBEREL.Atlas.Globalization;
 using CALBEREL.Atlas.Log;
 
 namespace CALBEREL.Atlas.EfDataModel

@@ -192,7 +192,7 @@ namespace CALBEREL.Atlas.ExternalProcess
 					return ErrorInactive;
 				}
 
-				if (a_priority == WcfConnectionTaskPriority.WorkerPriorityDefault)
+				if (a_priority == WcfConnectionTaskPriority.Normal)
 				{
 					m_taskQueue.Add(a_query);
 				}

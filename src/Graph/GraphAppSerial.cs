@@ -32,7 +32,7 @@ namespace CALBEREL.Atlas.Graph
         [DataMember]
         public string Domain { get; set; }
         [DataMember]
-        public GraphAppNotificationsSerial Notifications { get; set; } = GraphAppNotificationsSerial.Default;
+        public GraphAppNotificationsSerial Notifications { get; set; } = (GraphAppNotificationsSerial)GraphAppNotificationsSerial.Default.Clone();
         [DataMember]
         public GraphAppPermissionType PermissionType { get; set; }
         [DataMember]

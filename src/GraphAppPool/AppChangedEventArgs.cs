@@ -1,7 +1,6 @@
 using System.Runtime.Serialization;
 
 using System;
-using CALBEREL.Atlas.Diagnostics;
 using CALBEREL.Atlas.Container;
 
 

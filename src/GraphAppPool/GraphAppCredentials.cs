@@ -48,7 +48,7 @@ namespace CALBEREL.Atlas.GraphAppPool
             // The database row holds no scope, so an app loaded from it always starts with an
             // application scope that has no permissions.
             ValidateAndSetPermissionsScope(new GraphAppPermissionsScope(true));
-            ValidateAndSetRedirectUrl(a_dbsApp.AuthorizationRedirectUrl);
+            ValidateAndSetRedirectUrl(a_dbsApp.AuthorizationRedirectUri);
             ValidateAndSetTenant(a_dbsApp.Tenant);
             // DateTime(0) is the earliest possible moment, so an app loaded from the database is
             // never treated as throttled until someone sets this.
@@ -197,7 +197,7 @@ namespace CALBEREL.Atlas.GraphAppPool
         {
             // Only the stored columns are mapped; PermissionsScope and ThrottledUntil are not
             // written to the database and are lost on a round trip.
-            return new EfGraphApp() { AppId = a_app.AppId.Guid.ToString(), Id = a_app.Id.Guid, AuthorizationRedirectUrl = a_app.RedirectUrl, ClientSecret = a_app.ClientSecret, Description = a_app.Description, Displayname = a_app.DisplayName, Tenant = a_app.Tenant };
+            return new EfGraphApp() { AppId = a_app.AppId.Guid.ToString(), Id = a_app.Id.Guid, AuthorizationRedirectUri = a_app.RedirectUrl, ClientSecret = a_app.ClientSecret, Description = a_app.Description, Displayname = a_app.DisplayName, Tenant = a_app.Tenant };
         }
     }
 

@@ -160,31 +160,20 @@ namespace CALBEREL.Atlas.License
 
         /// <summary>
         /// Newest first, because the list sorted by timestamp is reversed. Timestamps compare as
-        /// strings, so their format must sort in time order. SortedList.Add throws if two branches
-        /// share a timestamp.
+        /// strings, so their format must sort in time order.
         /// </summary>
         public List<ATGuid> GetBranchIdsByProductOrderedByAge(int productCode)
         {
-            SortedList<string, ATGuid> timeStampToBranchId = new SortedList<string, ATGuid>();
-            GetBranchIds().ForEach(branchId =>
-                {
-                    if(Configuration[branchId].ContainsKey(productCode))
-                    {
-                        timeStampToBranchId.Add(_branchIdToTimeStamp[branchId], branchId);
-                    }
-                });
-            return timeStampToBranchId.Values.Reverse().ToList();
+            return GetBranchIds().Where(branchId => Configuration[branchId].ContainsKey(productCode))
+                .OrderBy(branchId => _branchIdToTimeStamp[branchId]).Reverse().ToList();
         }
 
         /// <summary>
-        /// Oldest first, by ordinal string order of timestamps. Like the method above, this throws
-        /// on duplicate timestamps.
+        /// Oldest first, by string order of timestamps.
         /// </summary>
         public List<ATGuid> GetBranchIdsOrderedByAgeStartingWithOldest()
         {
-            SortedList<string, ATGuid> timeStampToBranchId = new SortedList<string, ATGuid>();
-            GetBranchIds().ForEach(branchId => timeStampToBranchId.Add(_branchIdToTimeStamp[branchId], branchId));
-            return timeStampToBranchId.Values.ToList();
+            return GetBranchIds().OrderBy(branchId => _branchIdToTimeStamp[branchId]).ToList();
         }
 
         /// <summary>

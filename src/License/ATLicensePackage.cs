@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using System.Linq;
-using CALBEREL.Atlas.Collections;
-using CALBEREL.Atlas.Editing;
 using CALBEREL.Atlas.Runtime;
-using CALBEREL.Atlas.Scripting;
-using CALBEREL.Atlas.Session;
 using CALBEREL.Atlas.License;
 
 namespace CALBEREL.Atlas.License

@@ -111,9 +111,7 @@ namespace CALBEREL.Atlas.License
             }
             catch (Exception e)
             {
-                // request.ToString() throws NullReferenceException for a null request, and that
-                // replaces the original exception.
-                Log.ERROR("Exception: {0} - FeatureRequest: {1}", new System.Collections.Generic.List<object>() { e, request.ToString() });
+                Log.ERROR("Exception: {0} - FeatureRequest: {1}", new System.Collections.Generic.List<object>() { e, request });
                 throw;
             }
         }
@@ -198,7 +196,7 @@ namespace CALBEREL.Atlas.License
             }
             catch (Exception e)
             {
-                Log.ERROR("Exception: {0} - CreateMultipleLicenseClient: {1}", new System.Collections.Generic.List<object>() { e, request.ToString() });
+                Log.ERROR("Exception: {0} - CreateMultipleLicenseClient: {1}", new System.Collections.Generic.List<object>() { e, request });
                 throw;
             }
         }
@@ -232,7 +230,7 @@ namespace CALBEREL.Atlas.License
             }
             catch (Exception e)
             {
-                Log.ERROR("Exception: {0} - CreateMultipleLicenseClient(ATLicenseRequestMultipleLicenses): {1}", new System.Collections.Generic.List<object>() { e, request.ToString() });
+                Log.ERROR("Exception: {0} - CreateMultipleLicenseClient(ATLicenseRequestMultipleLicenses): {1}", new System.Collections.Generic.List<object>() { e, request });
                 throw;
             }
         }

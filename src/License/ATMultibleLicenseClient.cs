@@ -118,6 +118,7 @@ namespace CALBEREL.Atlas.License
 					List<ATSingleLicenseClient> newClients = GetNewClients(newCount);
 					newLicenseClientColl.AddRange(newClients);
 					m_licenses = new ATSingleLicenseClientCollection(newLicenseClientColl);
+					m_licenses.RegisterListener();
 				}
 				finally
 				{
@@ -234,9 +235,11 @@ namespace CALBEREL.Atlas.License
 		/// Constructor for a empty license list
 		/// </summary>
 		/// <param name="a_state"></param>
-		public ATMultibleLicenseClient(ATMultibleLicenseClient.enumLicenseState a_state)
+		/// <param name="a_request">The request, so the list can grow later</param>
+		public ATMultibleLicenseClient(ATMultibleLicenseClient.enumLicenseState a_state, ATLicenseRequestMultipleLicenses a_request)
 		{
-			// This constructor sets no request and keeps the empty default collection.
+			// This constructor keeps the empty default collection.
+			this.m_request = a_request;
 			SetState(a_state);
 		}
 

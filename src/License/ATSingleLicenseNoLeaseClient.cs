@@ -1,8 +1,5 @@
 using System;
 using System.Collections;
-using CALBEREL.Atlas.Runtime;
-using CALBEREL.Atlas.Session;
-using CALBEREL.Atlas.Session.Client;
 
 namespace CALBEREL.Atlas.License
 {
@@ -51,16 +48,16 @@ namespace CALBEREL.Atlas.License
         }
 
         /// <summary>
-        /// NONE to VALID_LICENSE gives NEW, and VALID_LICENSE to NONE gives REMOVED. Every other
-        /// transition, including ones through other states, is reported as CHANGED.
+        /// NO_MORE_LICENSE to VALID_LICENSE gives NEW, and VALID_LICENSE to NO_MORE_LICENSE gives
+        /// REMOVED. Every other transition is reported as CHANGED.
         /// </summary>
         internal static ATLicenseServices.LicenseChangeFlags GetLicenseChangeFlag(ATSingleLicenseClient.enumLicenseState currentState, ATSingleLicenseClient.enumLicenseState newState)
         {
-            if(currentState == ATSingleLicenseClient.enumLicenseState.NONE && newState == ATSingleLicenseClient.enumLicenseState.VALID_LICENSE)
+            if(currentState == ATSingleLicenseClient.enumLicenseState.NO_MORE_LICENSE && newState == ATSingleLicenseClient.enumLicenseState.VALID_LICENSE)
             {
                 return ATLicenseServices.LicenseChangeFlags.NEW;
             }
-            if(currentState == ATSingleLicenseClient.enumLicenseState.VALID_LICENSE && newState == ATSingleLicenseClient.enumLicenseState.NONE)
+            if(currentState == ATSingleLicenseClient.enumLicenseState.VALID_LICENSE && newState == ATSingleLicenseClient.enumLicenseState.NO_MORE_LICENSE)
             {
                 return ATLicenseServices.LicenseChangeFlags.REMOVED;
             }

@@ -6,8 +6,6 @@ using System.ServiceModel;
 
 namespace CALBEREL.Atlas.License
 {
-	using Atlas.License.Proxy;
-
 	/// <summary>
 	/// Summary description for IATLicenseServer.
 	/// </summary>

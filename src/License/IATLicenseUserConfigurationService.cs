@@ -2,7 +2,6 @@ using CALBEREL.Atlas.Registry;
 using CALBEREL.Atlas.Security;
 using System.Collections.Generic;
 using CALBEREL.Atlas.User;
-using CALBEREL.Atlas.Settings.UserSettings;
 
 namespace CALBEREL.Atlas.License
 {

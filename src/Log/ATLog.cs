@@ -718,10 +718,8 @@ namespace CALBEREL.Atlas.Log
 							if (configReader.NodeType == XmlNodeType.Element &&
 								configReader.Name.ToLower() == a_nodeName.ToLower())
 							{
-								// Attributes of the first matching element are applied. The read
-								// loop that follows runs to the end of the document, so every
-								// later "parameter" element is collected, not only those inside
-								// this node.
+								// Attributes of the first matching element are applied, then the
+								// "parameter" elements inside this node, up to its end tag.
 								while (configReader.MoveToNextAttribute())
 								{
 									if (configReader.Name.ToLower() == "enabled")
@@ -764,13 +762,17 @@ namespace CALBEREL.Atlas.Log
 										logConfigSettings.LogHandler = configReader.Value.Trim();
 									}
 								}
-								while (configReader.Read())
+								configReader.MoveToElement();
+								int nodeDepth = configReader.Depth;
+								bool nodeEnded = configReader.IsEmptyElement;
+								while (!nodeEnded && configReader.Read())
 								{
 									if (configReader.NodeType == XmlNodeType.Element &&
 										configReader.Name.ToLower() == "parameter")
 									{
 										ReadConfigLogParameters(configReader, logConfigSettings);
 									}
+									nodeEnded = configReader.NodeType == XmlNodeType.EndElement && configReader.Depth == nodeDepth;
 								}
 							}
 						}
@@ -807,6 +809,7 @@ namespace CALBEREL.Atlas.Log
         /// </summary>
         private Hashtable m_modules;
 		private ATLogCategory m_lastCategory;
+		private string m_lastModule;
 
 		// ------------------------------------------------------------------
 		/// <summary>Constructor</summary>
@@ -879,8 +882,8 @@ namespace CALBEREL.Atlas.Log
         // ------------------------------------------------------------------
         public int WriteLog(ATLogEntryData a_logData)
 		{
-            // The cache is matched by category name only, and the entry's module is not compared.
-            if (m_lastCategory.Name == a_logData.Category)
+            // The cache is matched by module and category name.
+            if (m_lastCategory.Name == a_logData.Category && m_lastModule == a_logData.Module)
             {
                 return (m_lastCategory.WriteLog(a_logData));
             }
@@ -888,6 +891,7 @@ namespace CALBEREL.Atlas.Log
             if (m_modules.ContainsKey(a_logData.Module))
             {
                 m_lastCategory = ((ATLogModule)m_modules[(String)a_logData.Module]).WriteLog(a_logData);
+                m_lastModule = a_logData.Module;
                 // An unknown category comes back as a new empty-named category. That resets the
                 // cache and gives -1.
                 if (m_lastCategory.Name.Length > 0)

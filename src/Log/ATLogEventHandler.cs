@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using CALBEREL.Atlas.Config;
 
 namespace CALBEREL.Atlas.Log
 {

@@ -239,6 +239,7 @@ namespace CALBEREL.Atlas.Log
         private Queue<Tuple<TraceEventType, int, string>> m_logQueue = new Queue<Tuple<TraceEventType, int, string>>();
         [field: NonSerialized]
         private TraceSource m_myTrace;
+        private string m_myTraceFilename;
         [field: NonSerialized]
         private Task m_handleQueueTask;
 
@@ -302,10 +303,11 @@ namespace CALBEREL.Atlas.Log
         {
             lock (m_myTraceLock)
             {
-                if (m_myTrace != null)
+                if (m_myTrace != null && string.Equals(m_myTraceFilename, a_filename, StringComparison.OrdinalIgnoreCase))
                     return m_myTrace;
 
                 m_myTrace = GetOrCreateTrace(a_filename);
+                m_myTraceFilename = a_filename;
                 return m_myTrace;
             }
         }

@@ -133,17 +133,15 @@ namespace CALBEREL.Atlas.Log
 					// construction, e.g. "AtlasSrv" for the two-argument constructor.
 					string pattern = ATResourceServices.GetString(m_resIdentifier, a_msgResId);
 					string msg;
-					// A null argument array means the resource text is used as is, so braces in it
-					// need no escaping; with arguments, a pattern whose placeholders exceed the
-					// arguments throws a FormatException, which the catch below swallows and the
-					// entry is lost.
+					// A null argument array means the resource text is used as is; with arguments
+					// the resource services render the text with its arguments.
 					if (a_msgArgs == null)
 					{
 						msg = pattern;
 					}
 					else
 					{
-						msg = string.Format(pattern, a_msgArgs);
+						msg = ATResourceServices.Format(m_resIdentifier, a_msgResId, a_msgArgs);
 					}
 					// Log resource string
 					ATLogEntryData data = GetLogEntry(a_logLevel, a_source, msg);

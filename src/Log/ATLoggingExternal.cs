@@ -47,6 +47,15 @@ namespace CALBEREL.Atlas.Log
 			}
 		}
 
+		/// <summary>
+		/// True when the level set through SetLogLevel lets entries of a_logLevel through, the
+		/// same test the file handler makes.
+		/// </summary>
+		bool IATLogging.IsLogEnabled(ATLogLevel a_logLevel)
+		{
+			return (int)m_logLevel >= (int)a_logLevel;
+		}
+
 		void IATLogging.Fail(string a_logSource, string a_msg)
 		{
 			WriteToLogFile(ATLogLevel.Fatal,a_logSource,a_msg);
@@ -58,12 +67,11 @@ namespace CALBEREL.Atlas.Log
 		}
 
 		/// <summary>
-		/// Unlike ATLoggingServices.Assert, this writes a Warning entry when the switch is true,
-		/// not when it is false.
+		/// Like ATLogging.Assert, this writes a Warning entry when the switch is false.
 		/// </summary>
 		void IATLogging.Assert(bool a_switch, string a_logSource)
 		{
-			if(a_switch)
+			if(!a_switch)
 			{
 				WriteToLogFile(ATLogLevel.Warning,a_logSource,null);
 			}
@@ -71,7 +79,7 @@ namespace CALBEREL.Atlas.Log
 
 		void IATLogging.Assert(bool a_switch, string a_logSource, string a_msg)
 		{
-			if(a_switch)
+			if(!a_switch)
 			{
 				WriteToLogFile(ATLogLevel.Warning,a_logSource,a_msg);
 			}
@@ -79,7 +87,7 @@ namespace CALBEREL.Atlas.Log
 
 		void IATLogging.Assert(bool a_switch, string a_logSource, string a_msg, params object[] a_msgArgs)
 		{
-			if(a_switch)
+			if(!a_switch)
 			{
 				WriteToLogFile(ATLogLevel.Warning,a_logSource,a_msg,a_msgArgs);
 			}

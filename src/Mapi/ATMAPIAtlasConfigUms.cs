@@ -136,6 +136,7 @@ namespace CALBEREL.Atlas.Mapi
 				if (string.IsNullOrEmpty(m_ProfileName) && ATMAPIProfileType.profileTypeUseExisting == m_profileType)
 				{
 					m_profileType = ATMAPIProfileType.profileTypeUseDefault;
+					m_ProfileTypeInt = ProfileTypeUseDefault;
 				}
 
 				if (ATMAPIProfileType.profileTypeUseDefault == m_profileType)

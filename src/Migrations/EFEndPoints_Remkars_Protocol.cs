@@ -3,7 +3,6 @@ namespace CALBEREL.Atlas.Migrations
     using System;
     using System.Data.Entity.Migrations;
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("EntityFramework.Migrations", "6.1.3-40302")]
     public sealed partial class EFEndPoints_Remkars_Protocol : DbMigration
     {
         public override void Up()

@@ -2,7 +2,6 @@ namespace CALBEREL.Atlas.Migrations
 {
     using System.Data.Entity.Migrations;
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("EntityFramework.Migrations", "6.1.3-40302")]
     public sealed partial class EfJournalEntry_V28_MemberRole : DbMigration
     {
         public override void Up()

@@ -4,7 +4,6 @@ using System.Data.Entity.Migrations.Infrastructure;
 
 namespace CALBEREL.Atlas.Migrations
 {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("EntityFramework.Migrations", "6.1.0-30225")]
     public sealed partial class InitialSchema : DbMigration, IMigrationMetadata
     {
         public override void Up()

@@ -3,7 +3,6 @@ namespace CALBEREL.Atlas.Migrations
     using System;
     using System.Data.Entity.Migrations;
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("EntityFramework.Migrations", "6.4.4")]
     public sealed partial class Meeting2_EfATCMeetingSettingsTemplate_IsDefaultJson : DbMigration
     {
         public override void Up()

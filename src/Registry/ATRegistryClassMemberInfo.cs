@@ -177,7 +177,7 @@ namespace CALBEREL.Atlas.Registry
                     return o;
 
                 case ElementType.Array:
-                    object[] array = m_constructorInfoArray.Invoke(new object[]{a_values.Length}) as object[];
+                    Array array = (Array)m_constructorInfoArray.Invoke(new object[]{a_values.Length});
                     int n = 0;
                     foreach (string s in a_values)
                     {
@@ -188,7 +188,7 @@ namespace CALBEREL.Atlas.Registry
                                 ao = s;
                                 break;
                             case ElementType.DateTime:
-                                System.DateTime.Parse(s, CultureInfo.InvariantCulture);
+                                ao = System.DateTime.Parse(s, CultureInfo.InvariantCulture);
                                 break;
                             case ElementType.ParseMethod:
                                 ao = m_parseMethodInfoElement.Invoke(null, new object[]{s});
@@ -203,7 +203,7 @@ namespace CALBEREL.Atlas.Registry
                     return array;
                     
                 case ElementType.Enum:
-                    return null;
+                    return Enum.Parse(m_fieldInfo.FieldType, a_values[0]);
 
                 case ElementType.DateTime:
                     return System.DateTime.Parse(a_values[0], CultureInfo.InvariantCulture);
@@ -245,7 +245,7 @@ namespace CALBEREL.Atlas.Registry
                     return aResult;
 
                 case ElementType.Array:
-                    object[] aValues = m_fieldInfo.GetValue(a_object) as object[];
+                    Array aValues = (Array)m_fieldInfo.GetValue(a_object);
                     aResult = new string[aValues.Length];
                     n = 0;
                     foreach (object o in aValues)
@@ -256,7 +256,7 @@ namespace CALBEREL.Atlas.Registry
                     return aResult;
                     
                 case ElementType.Enum:
-                    return new string[]{a_object.GetHashCode().ToString()};
+                    return new string[]{((Enum)m_fieldInfo.GetValue(a_object)).ToString("D")};
 
                 case ElementType.DateTime:
                     System.DateTime dt = (System.DateTime)m_fieldInfo.GetValue(a_object);

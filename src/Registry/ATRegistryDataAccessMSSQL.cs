@@ -125,7 +125,7 @@ namespace CALBEREL.Atlas.Registry
                     // the missing codes are inserted.
                     if (dsDepartment.Tables[0].Rows.Count < 3)
                     {
-                        int[] Departments = { (int)ATRegistryDepartments.Department.User, (int)ATRegistryDepartments.Department.Others, (int)ATRegistryDepartments.Department.Workstation };
+                        int[] Departments = { (int)ATRegistryDepartments.Department.CurrentUser, (int)ATRegistryDepartments.Department.LocalMachine, (int)ATRegistryDepartments.Department.UserOnMachine };
                         adapter.InsertCommand = GetSqlCommand(conn, SqlType.InsertRegistryDepartment, null);
                         foreach (int Department in Departments)
                         {
@@ -137,14 +137,14 @@ namespace CALBEREL.Atlas.Registry
                                 string userGuid = null, computerGuid = null;
                                 switch (Department)
                                 {
-                                    case (int)ATRegistryDepartments.Department.User:
+                                    case (int)ATRegistryDepartments.Department.CurrentUser:
                                         userGuid = a_regvalue.CurrentUserGuid.ToString();
                                         break;
-                                    case (int)ATRegistryDepartments.Department.Workstation:
+                                    case (int)ATRegistryDepartments.Department.UserOnMachine:
                                         userGuid = a_regvalue.CurrentUserGuid.ToString();
                                         computerGuid = a_regvalue.ComputerGuid.ToString();
                                         break;
-                                    case (int)ATRegistryDepartments.Department.Others:
+                                    case (int)ATRegistryDepartments.Department.LocalMachine:
                                         computerGuid = a_regvalue.ComputerGuid.ToString();
                                         break;
                                 }
@@ -297,7 +297,7 @@ namespace CALBEREL.Atlas.Registry
             // Workstation, only UserGUID gives User, anything else gives Others.
             // RegistryDepartment stores no code column, so every query that filters or maps by
             // department depends on this expression.
-            String sDepartment = "CASE WHEN UserGUID IS NOT NULL AND ComputerGUID IS NOT NULL THEN " + ((int)ATRegistryDepartments.Department.Workstation).ToString() + " WHEN UserGUID IS NOT NULL THEN " + ((int)ATRegistryDepartments.Department.User).ToString() + " ELSE " + ((int)ATRegistryDepartments.Department.Others).ToString() + " END AS DepartmentCode ";
+            String sDepartment = "CASE WHEN UserGUID IS NOT NULL AND ComputerGUID IS NOT NULL THEN " + ((int)ATRegistryDepartments.Department.UserOnMachine).ToString() + " WHEN UserGUID IS NOT NULL THEN " + ((int)ATRegistryDepartments.Department.CurrentUser).ToString() + " ELSE " + ((int)ATRegistryDepartments.Department.LocalMachine).ToString() + " END AS DepartmentCode ";
             ATRegistrySetValue regSetVal = a_sqlparam as ATRegistrySetValue;
             List<String> guids = a_sqlparam as List<String>;
             SqlCommand cmd = new SqlCommand();

@@ -1,7 +1,6 @@
 using System;
 using CALBEREL.Atlas.Resource;
 using CALBEREL.Atlas.Security;
-using CALBEREL.Atlas.Collection;
 
 
 namespace CALBEREL.Atlas.Registry

@@ -18,6 +18,16 @@ namespace CALBEREL.Atlas.Resource
 		}
 
 		/// <summary>
+		/// Returns the text a_key, named without its module; a_throwIfMissing asks for an
+		/// exception where the key has no text, which cannot happen while every key renders as
+		/// itself.
+		/// </summary>
+		public static string GetString(string a_key, bool a_throwIfMissing)
+		{
+			return GetString(string.Empty, a_key);
+		}
+
+		/// <summary>
 		/// Returns the text a_key of module a_module with its arguments.
 		/// </summary>
 		public static string Format(string a_module, string a_key, params object[] a_args)

@@ -30,6 +30,14 @@ namespace CALBEREL.Atlas.Resource
 			get { return m_key; }
 		}
 
+		/// <summary>
+		/// The arguments of the text.
+		/// </summary>
+		public object[] Params
+		{
+			get { return m_args; }
+		}
+
 		public override string ToString()
 		{
 			return ATResourceServices.Format(m_module, m_key, m_args);

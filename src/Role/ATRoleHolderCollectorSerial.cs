@@ -141,10 +141,8 @@ namespace CALBEREL.Atlas.Role
 			if(a_newRoleHolder.Guid==ATGuid.EmptyGuid())
 			{
 				a_newRoleHolder.State = ATRoleHolderSerial.enumState.New;
-				// Presence is checked by Role.Name but the entry is stored under the holder's
-				// Name; these must be equal or duplicates slip in and lookups by role name miss.
 				if(!m_rolholder.ContainsKey(a_newRoleHolder.Role.Name))
-					m_rolholder.Add(a_newRoleHolder.Name,a_newRoleHolder);
+					m_rolholder.Add(a_newRoleHolder.Role.Name,a_newRoleHolder);
 					}
 			else throw new ATException(ResX.Ids_ExceptionRolholderWithEmptyGuidObj);
 		}

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using CALBEREL.Atlas.Util;
-using CALBEREL.Atlas.Multilanguage;
 using System.Security;
 
 namespace CALBEREL.Atlas.Role

@@ -1,6 +1,5 @@
 using System;
 using CALBEREL.Atlas;
-using CALBEREL.Atlas.Semantics;
 
 
 

@@ -654,8 +654,10 @@ namespace CALBEREL.Atlas.Security
 		/// <param name="a_context">serialization context</param>
 		public void GetObjectData(SerializationInfo a_info, StreamingContext a_context)
 			{
+			// The synchronized wrapper is written as a plain copy, because Mono cannot serialize it;
+			// SetObjectData wraps it again.
 			lock(m_muxTable)
-				a_info.AddValue("m_table",		this.m_table );
+				a_info.AddValue("m_table",		this.m_table == null ? null : new Hashtable(this.m_table));
 			}
 
 		/// <summary>
@@ -667,7 +669,8 @@ namespace CALBEREL.Atlas.Security
 			{
 			// No lock is taken because this only runs from the deserialization constructor; a null
 			// table stays null.
-			this.m_table      = (Hashtable) a_info.GetValue	("m_table", typeof(Hashtable));
+			Hashtable table   = (Hashtable) a_info.GetValue	("m_table", typeof(Hashtable));
+			this.m_table      = table == null ? null : Hashtable.Synchronized(table);
 			}
 		#endregion
 

@@ -92,7 +92,7 @@ namespace CALBEREL.Atlas.Security
       {
          if (a_other == null) throw new System.ArgumentNullException();
          if (m_secObjImpl == null) throw new System.FieldAccessException();
-         m_secObjImpl.CopyMembersShallow(a_other.m_secObjImpl);
+         m_secObjImpl.CopyMembersDeep(a_other.m_secObjImpl);
       }
 
       // ACCESS CONTROL LIST 

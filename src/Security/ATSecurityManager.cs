@@ -133,6 +133,8 @@ namespace CALBEREL.Atlas.Security
       LessMemory = 0,
       /// <summary>performance optimized; more memory in use but less network traffic</summary>
       MoreMemory = 1,
+      /// <summary>the object cache is filled for all rights of the class at once, per user</summary>
+      FullContentPerUser = 2,
     }
 
     SecurityCacheModeEnum m_cacheMode = SecurityCacheModeEnum.MoreMemory;

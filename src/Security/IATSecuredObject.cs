@@ -1,5 +1,3 @@
-using CALBEREL.Atlas.Security.Interfaces;
-
 namespace CALBEREL.Atlas.Security
 {
 	/// <summary>

@@ -57,9 +57,9 @@ namespace CALBEREL.Atlas.Settings
         #endregion
 
         /// <summary>
-        /// Recursive comparison over every instance property; a property marked as a settings unit
-        /// whose two values are not the same reference makes the objects unequal. Leaf values such
-        /// as strings or boxed numbers recurse into their own properties too.
+        /// Recursive comparison over the instance properties: a property marked as a settings unit
+        /// makes the objects unequal where its two values differ (compared with Equals); nested
+        /// settings (see ATUserSettingsManager.IsSettingsReference) are compared the same way.
         /// </summary>
         private static bool UnitsEqual(object parentA, object parentB)
         {
@@ -69,14 +69,16 @@ namespace CALBEREL.Atlas.Settings
                 object valueA = properties[i].GetValue(parentA);
                 object valueB = properties[i].GetValue(parentB);
 
-                if (UnitsEqual(valueA, valueB))
+                if (properties[i].GetCustomAttribute<ATUserSettingsUnitAttribute>() != null)
                 {
-                    ATUserSettingsUnitAttribute attribute = null;
-                    if ((attribute = properties[i].GetCustomAttribute<ATUserSettingsUnitAttribute>()) != null && valueA != valueB)
+                    if (!Object.Equals(valueA, valueB))
                         return false;
                 }
-                else
-                    return false;
+                else if (ATUserSettingsManager.IsSettingsReference(properties[i].PropertyType) && (valueA != null || valueB != null))
+                {
+                    if (valueA == null || valueB == null || !UnitsEqual(valueA, valueB))
+                        return false;
+                }
             }
             return true;
         }

@@ -222,7 +222,7 @@ namespace CALBEREL.Atlas.Settings
                     value = pThis[i].GetValue(parent);
 
                 // Verweis auf andere ATUserSettings ?
-                if (value != null && !pThis[i].PropertyType.IsValueType && !pThis[i].PropertyType.Equals(typeof(String)) && pThis[i].PropertyType.Namespace.StartsWith("CALBEREL", StringComparison.InvariantCultureIgnoreCase))
+                if (value != null && IsSettingsReference(pThis[i].PropertyType))
                 {
                     GetUnits(value, name, rootPath, ref units);
                 }
@@ -240,6 +240,15 @@ namespace CALBEREL.Atlas.Settings
                 }
             }
         }
+        /// <summary>
+        /// Is a property of type a_type a reference to nested settings, whose units are its own
+        /// properties? These are the classes of the CALBEREL namespaces; an ATGuid is a unit value.
+        /// </summary>
+        internal static bool IsSettingsReference(Type a_type)
+        {
+            return !a_type.IsValueType && !a_type.Equals(typeof(String)) && !a_type.Equals(typeof(ATGuid)) && a_type.Namespace.StartsWith("CALBEREL", StringComparison.InvariantCultureIgnoreCase);
+        }
+
         [SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
         private static void InitDefaultSettings(object parent, string parentName, string rootPath, ref List<ATRegistryUnitAttribute> defaultSettings)
         {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CALBEREL.Atlas.Architecture;
 
 namespace CALBEREL.Atlas.User
 {

@@ -6,9 +6,6 @@ using CALBEREL.Atlas.Security;
 using CALBEREL.Atlas.EfDataModel;
 using CALBEREL.Atlas.Log;
 using CALBEREL.Atlas.Telephony;
-using CALBEREL.Interface;
-using CALBEREL.Interface.Messages;
-using CALBEREL.Interface.Messages.ApiHttp;
 using Microsoft.Extensions.Logging;
 using System.Linq;
 

@@ -1,7 +1,6 @@
 using System.Collections.Specialized;
 using CALBEREL.Atlas.Log;
 using CALBEREL.Atlas.Template;
-using CALBEREL.Atlas.Translations.Default.Templates;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;

@@ -1,5 +1,4 @@
 using CALBEREL.Atlas.Security;
-using CALBEREL.Atlas.Security.Registry;
 using System;
 using System.Reflection;
 
@@ -69,7 +68,7 @@ namespace CALBEREL.Atlas.Visualization
                 isAdmin = isAdminFunc(adminGuid, admin, true);
             }
 
-            if ((authorizationLevel == ATVisualActionAuthorizationLevels.Admin && !isAdmin) ||
+            if ((authorizationLevel == ATVisualActionAuthorizationLevels.Administrator && !isAdmin) ||
                 (authorizationLevel == ATVisualActionAuthorizationLevels.User && isAdmin))
             {
                 ATVisualActionLogging.Log("AuthorizationLevelInappropriate", "System", ResX.Ids_Log_ActionAuthorizationLevel_Inappropriate, ResX.Ids_Log_Container,

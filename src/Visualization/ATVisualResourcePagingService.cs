@@ -68,9 +68,7 @@ namespace CALBEREL.Atlas.Visualization
             {
                 return ttl;
             }
-            // Setting the TTL while the timer runs does not restart it, because CleanupStart
-            // returns early when cleanupTimerRunning is true. The new interval then applies only
-            // after the next stop and start.
+            // Setting the TTL while the timer runs re-arms it with the new interval.
             set
             {
                 lock (cleanupTimerLock)
@@ -84,7 +82,7 @@ namespace CALBEREL.Atlas.Visualization
                     {
                         if (cleanupTimerRunning)
                         {
-                            CleanupStart();
+                            cleanupTimer.Change(value, value);
                         }
                         else
                         {

@@ -21,6 +21,12 @@ namespace CALBEREL.Atlas.Host
 		/// </summary>
 		public AtlasHostClassFactory()
 		{
+			m_objects[ATLoaderServices.ObjectNameUserManager] = new AtlasHostUserManager().Interface;
+			m_objects[ATLoaderServices.ObjectNameNetAuthentication] = new AtlasHostNetAuthentication();
+			m_objects[ATLoaderServices.ObjectNameHealthManager] = new AtlasHostHealthManager();
+			m_objects[ATLoaderServices.ObjectNameLicenseServer2] = new AtlasHostLicenseServer();
+			m_objects[ATLoaderServices.ObjectNameRoleManager] = new AtlasHostRoleManager();
+			m_objects[ATLoaderServices.ObjectNameTemplateManager] = new AtlasHostTemplateManager().Interface;
 		}
 
 		/// <summary>

@@ -29,6 +29,7 @@ namespace CALBEREL.Atlas.Host
 			ClassFactory = new AtlasHostClassFactory();
 			LoaderManager = new AtlasHostLoaderManager();
 			ATLoaderServices.Init(ClassFactory, LoaderManager, a_configFilePath);
+			Unity.UnityContainerExtensions.RegisterInstance<Connection.IConnectedClientsService>(ATObjectFactory.Instance.ServerObjects, AtlasHostConnectedClients.Instance);
 			LoaderManager.ServerState = ATServerState.Started;
 		}
 	}

@@ -20,7 +20,7 @@ namespace CALBEREL.Atlas.Tests
 		public static string Start(string a_configuration = "")
 		{
 			string l_folder = Path.Combine(Path.GetTempPath(), "atlas-test-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(l_folder);
+			System.IO.Directory.CreateDirectory(l_folder);
 			if (!a_configuration.Contains("<Databases>"))
 				a_configuration = "<Databases><Main type=\"MSSQL\" connection=\"Server=localhost;Database=Atlas\" organisationDN=\"o=Organisation\" configurationDN=\"cn=Configuration\"/></Databases>" + a_configuration;
 			string l_path = Path.Combine(l_folder, "atlas.xml");

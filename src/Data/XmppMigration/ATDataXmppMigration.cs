@@ -92,7 +92,7 @@ public sealed class ATDataXmppMigration : IDisposable
             // The connection is owned, and later disposed by Deinit, only when this class opened
             // it itself. A caller-supplied connection is never closed here.
             m_disposeConnection = a_connection == null;
-            m_dataConnection = a_connection ?? ATDataServices.GetDBConnection();
+            m_dataConnection = a_connection ?? ATDataServices.GetDBConnection(ATDataServices.MainDBIdentifier);
             if (a_users == null)
             {
                 var users = new ATDataXmppUsers();

@@ -23,6 +23,8 @@ namespace CALBEREL.Atlas.Data.XmppMigration {
 			User     = 1 << 0,
 			Meeting  = 1 << 1,
 			Journal  = 1 << 2,
+			MultiChat = 1 << 3,
+			IM       = 1 << 4,
 			All = 0xFF
 		}
 
@@ -189,7 +191,7 @@ namespace CALBEREL.Atlas.Data.XmppMigration {
 					CommandTimeout = 0	// do not set off a time-out since some commands take quite a while
 				};
 
-				m_sqlQueryParams?.ForEach(x => query.Parameters.Add(new SqlParameter(x.Name, x.ParamValue)));
+				m_sqlQueryParams?.ToList().ForEach(x => query.Parameters.Add(new SqlParameter(x.Name, x.ParamValue)));
 
 				return query;
 			} catch (Exception ex) {

@@ -104,14 +104,14 @@ namespace CALBEREL.Atlas.Data.XmppMigration
         /// <param name="a_forceSchema">When true, the old Xmpp address as uri, else the new Xmpp address as value</param>
         /// <param name="a_userGuid"></param>
         /// <returns>(found?, replacement)</returns>
-        public (bool, string) FindXmppReplacement(string a_xmpp, bool? a_forceSchema = null, ATGuid? a_userGuid = null)
+        public (bool replaced, string xmpp) FindXmppReplacement(string a_xmpp, bool? a_forceSchema = null, ATGuid? a_userGuid = null)
         {
             // With a guid, the user comes from the guid and a_xmpp only decides the output form;
             // without one, a_xmpp itself is the lookup key.
             ATDataXmppUser foundUser = null;
             if (a_userGuid is not null)
             {
-                foundUser = FindUserByGuid(a_userGuid.Value);
+                foundUser = FindUserByGuid(a_userGuid);
                 if (foundUser is not null)
                 {
                     if (a_forceSchema is not null)

@@ -7,7 +7,7 @@ namespace CALBEREL.Atlas.Data.XmppMigration
     /// </summary>
     public interface IATDataXmppUsers
     {
-        (bool, string) FindXmppReplacement(string a_xmpp, bool? a_forceSchema = null, ATGuid? a_userGuid = null);
+        (bool replaced, string xmpp) FindXmppReplacement(string a_xmpp, bool? a_forceSchema = null, ATGuid? a_userGuid = null);
         ATDataXmppUser FindUserByXmpp(string a_xmpp);
 
         ATDataXmppUser FindUserByGuid(object a_guid);

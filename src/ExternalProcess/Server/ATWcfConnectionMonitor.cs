@@ -214,7 +214,7 @@ namespace CALBEREL.Atlas.ExternalProcess.Server
             }
             // Does nothing after disposal. The event fires only when the value actually changes,
             // and handler exceptions are logged so they cannot stop the caller.
-            private set
+            protected set
             {
                 if (m_disposed)
                 {
@@ -257,15 +257,15 @@ namespace CALBEREL.Atlas.ExternalProcess.Server
 
 
         /// <summary>
-        /// Resets the state to Udef without raising the change event, then creates the queue and
-        /// starts the thread. It returns false only when queue creation failed.
+        /// Resets the state to Udef, raising the change event if it was another, then creates the
+        /// queue and starts the thread. It returns false only when queue creation failed.
         /// </summary>
         public virtual bool Start()
         {
             lock (m_lock)
             {
                 m_monitorActive = true;
-                m_state = ATWcfConnectionState.Udef;
+                State = ATWcfConnectionState.Udef;
 
                 int hr = StartupMonitor();
                 if (hr == 0)

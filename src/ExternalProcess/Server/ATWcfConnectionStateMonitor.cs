@@ -194,8 +194,6 @@ namespace CALBEREL.Atlas.ExternalProcess.Server
             }
 
             LastException = a_exception;
-            // Writes m_state directly, so no ConnectionStateChanged event is raised for this
-            // change.
             setStateAndStartTimerSynced(ATWcfConnectionState.Closed);
         }
 
@@ -319,7 +317,7 @@ namespace CALBEREL.Atlas.ExternalProcess.Server
 
                 try
                 {
-                    m_state = a_state;
+                    State = a_state;
 
                     initTimerIfNecessary();
 

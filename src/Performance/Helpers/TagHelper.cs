@@ -42,42 +42,32 @@ namespace CALBEREL.Atlas.Performance.Helpers
             if (tags == null || tags.Count == 0)
                 return TotalInstanceName;
 
-            // Fast path: compute hash of tags
-            int hashCode = ComputeTagHashCode(tags);
+            // Fast path: compute the cache key of the tags
+            string tagKey = ComputeTagKey(tags);
 
             // Check cache
-            if (_instanceNameCache.TryGetValue(hashCode, out var cachedName))
+            if (_instanceNameCache.TryGetValue(tagKey, out var cachedName))
                 return cachedName;
 
             // Cache miss: generate name
             var instanceName = GenerateInstanceNameSlow(tags);
 
             // Cache result
-            _instanceNameCache.TryAdd(hashCode, instanceName);
+            _instanceNameCache.TryAdd(tagKey, instanceName);
 
             return instanceName;
         }
 
         /// <summary>
-        /// Computes a hash code for tag combination to enable caching
+        /// Computes the cache key of a tag combination: the keys and value texts it is named from
         /// </summary>
-        private static int ComputeTagHashCode(IReadOnlyCollection<KeyValuePair<string, object>> tags)
+        private static string ComputeTagKey(IReadOnlyCollection<KeyValuePair<string, object>> tags)
         {
-            // Tags are ordered by key so the hash does not depend on the order they were added
-            unchecked
-            {
-                // The hash is ordered by key, so {A:1,B:2} and {B:2,A:1} hash the same. Values use
-                // object.GetHashCode, so two different tag sets can collide.
-                int hash = 17;
-                // Equal keys keep their input order under the stable OrderBy, so duplicate keys in
-                // a different order can give different hashes and names.
-                foreach (var tag in tags.OrderBy(t => t.Key))
-                {
-                    hash = hash * 31 + (tag.Key?.GetHashCode() ?? 0);
-                    hash = hash * 31 + (tag.Value?.GetHashCode() ?? 0);
-                }
-                return hash;
-            }
+            // Tags are ordered by key so the key does not depend on the order they were added
+            var sb = new StringBuilder();
+            foreach (var tag in tags.OrderBy(t => t.Key))
+                sb.Append(tag.Key).Append('\u0001').Append(tag.Value).Append('\u0002');
+            return sb.ToString();
         }
 
         /// <summary>
@@ -131,7 +121,7 @@ namespace CALBEREL.Atlas.Performance.Helpers
         /// </summary>
         private static string ValidateAndEscapeTagKey(string key)
         {
-            // A null or whitespace key throws here, but only on a cache miss; a cached hash
+            // A null or whitespace key throws here, but only on a cache miss; a cached key
             // returns its name without this check.
             if (string.IsNullOrWhiteSpace(key))
             {
@@ -213,7 +203,7 @@ namespace CALBEREL.Atlas.Performance.Helpers
         /// <summary>
         /// Cache for instance names based on tag combinations
         /// </summary>
-        private static readonly ConcurrentDictionary<int, string> _instanceNameCache = new();
+        private static readonly ConcurrentDictionary<string, string> _instanceNameCache = new();
 
         /// <summary>
         /// Clears the instance name cache (useful for testing and memory management)

@@ -94,7 +94,7 @@ namespace CALBEREL.Atlas.TeamDesk.CallCenter
 
                     try
                     {
-                        group = ((IATBranchManager)manager).ConfigGroupQuery(id, loadHost: false, loadDefault: false, loadVariant: true);
+                        group = ((IATBranchManager)manager).ConfigGroupQuery(id, aSupportBranchGuid: false, aIncludeFunctions: false, aUserCount: true);
                     }
                     catch
                     {
@@ -103,9 +103,9 @@ namespace CALBEREL.Atlas.TeamDesk.CallCenter
 
                     if (group == null)
                     {
-                        // UserGetName is called with a_throw set to false. If no name is found,
+                        // The name is asked for without the account name. If no name is found,
                         // the message uses the ID instead.
-                        string a_name = ((IATUserManager)manager).UserGetName(id, a_throw: false);
+                        string a_name = ((IATUserManager)manager).UserGetName(id, addAccountName: false);
                         if (string.IsNullOrEmpty(a_name))
                             a_errorMessage = ResX.Ids_Err_MissingRole_User(id);
                         else

@@ -1,6 +1,5 @@
 using System;
 using CALBEREL.Atlas.Log;
-using CALBEREL.Atlas.ATCltDefines;
 
 namespace CALBEREL.Atlas.Visualization.Wcf
 {

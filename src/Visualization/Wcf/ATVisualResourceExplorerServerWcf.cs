@@ -2,10 +2,7 @@ using CALBEREL.Atlas;
 using CALBEREL.Atlas.User;
 using CALBEREL.Atlas.Loader;
 using CALBEREL.Atlas.Security;
-using CALBEREL.Atlas.TelephonyConstants;
 using CALBEREL.Atlas.Visualization.Wcf.Contracts;
-using CALBEREL.Atlas.Visualization.Services;
-using CALBEREL.Atlas.Visualization.Controls.Common;
 
 namespace CALBEREL.Atlas.Visualization.Wcf
 {

@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+
+namespace CALBEREL.Atlas
+{
+	/// <summary>
+	/// List of strings that is searched with Contains, e.g. the rights of a role.
+	/// </summary>
+	[Serializable]
+	public class ATSearchListString : List<string>
+	{
+		/// <summary>
+		/// Creates an empty list.
+		/// </summary>
+		public ATSearchListString()
+		{
+		}
+	}
+}

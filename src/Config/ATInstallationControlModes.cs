@@ -1,0 +1,10 @@
+namespace CALBEREL.Atlas.Config
+{
+	/// <summary>
+	/// Mode in which the installer set up the server; sent with every OpenTelemetry log record.
+	/// </summary>
+	public enum ATInstallationControlModes
+	{
+		None = 0,
+	}
+}

@@ -1,0 +1,18 @@
+namespace CALBEREL.Atlas.License
+{
+	using System;
+
+	/// <summary>
+	/// Code of a licensed product, as the licence server names the products a feature needs.
+	/// </summary>
+	[Serializable]
+	public class ATProductCode
+	{
+		public int Code { get; private set; }
+
+		public ATProductCode(int a_code)
+		{
+			Code = a_code;
+		}
+	}
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace CALBEREL.Atlas.Log
+{
+	/// <summary>
+	/// Products a log module or category belongs to; the memberships of several assemblies of
+	/// one module are joined.
+	/// </summary>
+	[Flags]
+	public enum ATProductCALBEREL
+	{
+		None = 0,
+	}
+}

@@ -1,0 +1,34 @@
+using System;
+
+using CALBEREL.Atlas.HealthManagement;
+using CALBEREL.Atlas.Host;
+using CALBEREL.Atlas.Loader;
+using Xunit;
+
+namespace CALBEREL.Atlas.Tests.HealthManagement
+{
+	/// <summary>
+	/// The health manager the host serves, and the resources it tracks.
+	/// </summary>
+	public class HealthManagementTests
+	{
+		[Fact]
+		public void HealthManagerComesFromHostAndIsKept()
+		{
+			TestHost.Start();
+
+			IATHealthManager l_manager = ATHealthManagementServices.GetHealthManager();
+			AtlasHostServer.ClassFactory[ATLoaderServices.ObjectNameHealthManager] = new AtlasHostHealthManager();
+
+			Assert.IsType<AtlasHostHealthManager>(l_manager);
+			Assert.Same(l_manager, ATHealthManagementServices.GetHealthManager());
+		}
+
+		[Fact]
+		public void ResourceNeedsName()
+		{
+			Assert.Equal(512, new ATHealthResource("db", ATHealthResourceKind.DataBase, 512).SizeInMb);
+			Assert.Throws<ArgumentNullException>(() => new ATHealthResource("", ATHealthResourceKind.DataBase, 512));
+		}
+	}
+}

@@ -1,0 +1,41 @@
+using System;
+using System.Diagnostics;
+
+using Xunit;
+
+namespace CALBEREL.Atlas.Tests.Security
+{
+	public class DictionaryQueueTests
+	{
+		[Fact]
+		public void ARequeuedKeyKeepsItsPlaceWithTheNewestValue()
+		{
+			ATDictionaryQueue<string, int> l_queue = new ATDictionaryQueue<string, int>();
+			l_queue.Enqueue("a", 1);
+			l_queue.Enqueue("b", 2);
+			l_queue.Enqueue("a", 3);
+			Assert.Equal(3, l_queue.WaitForDequeue(TimeSpan.FromSeconds(1)));
+			Assert.Equal(2, l_queue.WaitForDequeue(TimeSpan.FromSeconds(1)));
+			Assert.Equal(0, l_queue.WaitForDequeue(TimeSpan.FromMilliseconds(50)));
+		}
+
+		[Fact]
+		public void DequeueAndClearLeaveNoCountBehind()
+		{
+			ATDictionaryQueue<string, int> l_queue = new ATDictionaryQueue<string, int>();
+			l_queue.Enqueue("a", 1);
+			Assert.Equal(1, l_queue.Dequeue());
+			Stopwatch l_watch = Stopwatch.StartNew();
+			Assert.Equal(0, l_queue.WaitForDequeue(TimeSpan.FromMilliseconds(300)));
+			Assert.True(l_watch.ElapsedMilliseconds >= 250);
+
+			l_queue.Enqueue("b", 2);
+			l_queue.Clear();
+			l_watch.Restart();
+			Assert.Equal(0, l_queue.WaitForDequeue(TimeSpan.FromMilliseconds(300)));
+			Assert.True(l_watch.ElapsedMilliseconds >= 250);
+			l_queue.Enqueue("b", 4);
+			Assert.Equal(4, l_queue.WaitForDequeue(TimeSpan.FromSeconds(1)));
+		}
+	}
+}
