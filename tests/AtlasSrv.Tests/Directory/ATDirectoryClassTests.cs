@@ -4,6 +4,7 @@ using System.Collections.Specialized;
 using CALBEREL.Atlas.Directory;
 using CALBEREL.Atlas.Host;
 using CALBEREL.Atlas.Loader;
+using CALBEREL.Atlas.Security;
 using Xunit;
 
 namespace CALBEREL.Atlas.Tests.Directory
@@ -33,8 +34,9 @@ namespace CALBEREL.Atlas.Tests.Directory
 		public int[] m_numbers = new int[0];
 	}
 
-	/// <summary>A config class whose inserts the role manager is told of</summary>
+	/// <summary>A config class with the right "Read", whose inserts the role manager is told of</summary>
 	[ATDirectoryClass("calberelAtlasTestConfig")]
+	[ATRight("Read")]
 	public class DemoConfigClass : ATDirectoryClassConfigWithRoleHolder
 	{
 		public DemoConfigClass() : base("demo") { }
@@ -115,8 +117,10 @@ namespace CALBEREL.Atlas.Tests.Directory
 		[Fact]
 		public void SecuredClassStoresOwnerAndAccessList()
 		{
+			ATSecurityManager.Instance.RegisterSecuredClass(typeof(DemoConfigClass));
 			ATGuid owner = ATGuid.NewGuid();
 			ATGuid member = ATGuid.NewGuid();
+			AtlasHostUserManager.AddUser(member, "Member", "de");
 			DemoConfigClass config = new DemoConfigClass();
 			config.Owner = owner;
 			config.AddACE("Read", member, true);
@@ -130,8 +134,18 @@ namespace CALBEREL.Atlas.Tests.Directory
 			Assert.Equal(owner, read.Owner);
 			Assert.Equal(config.Acm.ToString(), read.Acm.ToString());
 			Assert.Equal("demo", read.Description);
-			// with no call context the caller is the system
+			// with no call context the caller is the system; the member gets what the stored list grants
 			Assert.True(read.HasAccess("Read", ATGuid.EmptyGuid(), false));
+			Assert.True(ATAuthenticationServices.ImpersonateUser(member));
+			try
+			{
+				Assert.True(read.HasAccess("Read", ATGuid.EmptyGuid(), false));
+				Assert.False(read.HasAccess("Write", ATGuid.EmptyGuid(), false));
+			}
+			finally
+			{
+				ATAuthenticationServices.RevertUser();
+			}
 		}
 
 		[Fact]

@@ -79,7 +79,7 @@ namespace CALBEREL.Atlas.Tests.Graph
 			l_repository.AddOrUpdate(l_renamed);
 			l_repository.RemoveApps(l_app.EntryId);
 
-			Assert.Equal(new[] { AppChangeType.Created, AppChangeType.Updated, AppChangeType.Deleted }, l_changes.Select(c => c.Change));
+			Assert.Equal("Created,Updated,Deleted", string.Join(",", l_changes.Select(c => c.Change)));
 			Assert.Equal("Calendar", l_changes[1].OldGraphApp.DisplayName);
 			Assert.Equal("Calendar 2", l_changes[1].NewGraphApp.DisplayName);
 			Assert.Equal("Calendar 2", l_changes[2].OldGraphApp.DisplayName);

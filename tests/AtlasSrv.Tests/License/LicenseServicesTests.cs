@@ -13,7 +13,6 @@ using Unity;
 using Xunit;
 
 using LicenseState = CALBEREL.Atlas.License.ATSingleLicenseClient.enumLicenseState;
-using LicenseChange = CALBEREL.Atlas.License.ATLicenseServices.LicenseChangeFlags;
 
 namespace CALBEREL.Atlas.Tests.License
 {
@@ -105,21 +104,23 @@ namespace CALBEREL.Atlas.Tests.License
 		{
 			ATSingleLicenseNoLeaseClient client = new ATSingleLicenseNoLeaseClient(new ATLicenseProductInfo(5, 1, 10), false, ATGuid.NewGuid(),
 				LicenseState.NO_MORE_LICENSE, Request("u"));
-			List<LicenseChange> changes = new List<LicenseChange>();
+			List<ATLicenseServices.LicenseChangeFlags> changes = new List<ATLicenseServices.LicenseChangeFlags>();
 			client.OnChange += (a_sender, a_flags, a_guid) => changes.Add(a_flags);
 
 			client.NotifyStateChange(LicenseState.VALID_LICENSE);
 			client.NotifyStateChange(LicenseState.VALID_LICENSE);
 			client.NotifyStateChange(LicenseState.NO_MORE_LICENSE);
 
-			Assert.Equal(new[] { LicenseChange.NEW, LicenseChange.REMOVED }, changes);
+			Assert.Equal("NEW REMOVED", string.Join(" ", changes));
 			Assert.Equal(LicenseState.NO_MORE_LICENSE, client.State);
 		}
 
 		[Fact]
 		public void QueriesAndAdministrationGetTheRefusal()
 		{
-			AtlasHostLicenseServer server = Start();
+			Start();
+			// The configuration is fetched and kept apart from the server, once per process.
+			AtlasHostLicenseServer configuration = (AtlasHostLicenseServer)ATLicenseServices.GetLicenseConfiguration();
 			ATFeature feature = new ATFeature("Feature");
 
 			Assert.False(ATLicenseServices.IsLicenseInstalled(5));
@@ -138,8 +139,8 @@ namespace CALBEREL.Atlas.Tests.License
 			ATLicenseServices.ResetLicenseLeaseTime(ATGuid.NewGuid());
 			ATLicenseServices.ReleaseAllExpiredLeasedLicenses();
 			ATLicenseServices.RemoveLicensePackage();
-			Assert.Equal(1, Asked(server, "CheckLicensePackage atlas.lic"));
-			Assert.Equal(1, Asked(server, "AddLicensePackage atlas.lic"));
+			Assert.Equal(1, Asked(configuration, "CheckLicensePackage atlas.lic"));
+			Assert.Equal(1, Asked(configuration, "AddLicensePackage atlas.lic"));
 		}
 
 		[Fact]

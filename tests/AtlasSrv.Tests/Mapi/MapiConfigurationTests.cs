@@ -2,7 +2,6 @@ using System.IO;
 
 using CALBEREL.Atlas.Exchange;
 using CALBEREL.Atlas.Mapi;
-using Microsoft.Win32;
 using Xunit;
 
 namespace CALBEREL.Atlas.Tests.Mapi
@@ -47,11 +46,11 @@ namespace CALBEREL.Atlas.Tests.Mapi
 		{
 			const string l_path = @"SOFTWARE\Clients\Mail\ExchangeMAPI";
 			ATMapiSupportType l_support;
-			Registry.LocalMachine.DeleteSubKeyTree(l_path, false);
+			Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(l_path, false);
 			Assert.False(ATExchangeCDODetector.IsExchangeCDOInstalled(out l_support));
 			Assert.Equal(ATMapiSupportType.Invalid, l_support);
 
-			Registry.LocalMachine.CreateSubKey(l_path).Dispose();
+			Microsoft.Win32.Registry.LocalMachine.CreateSubKey(l_path).Dispose();
 			try
 			{
 				Assert.True(ATExchangeCDODetector.IsExchangeCDOInstalled(out l_support));
@@ -59,7 +58,7 @@ namespace CALBEREL.Atlas.Tests.Mapi
 			}
 			finally
 			{
-				Registry.LocalMachine.DeleteSubKeyTree(l_path, false);
+				Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(l_path, false);
 			}
 		}
 

@@ -107,6 +107,36 @@ namespace CALBEREL.Atlas.Tests.Security
 		}
 
 		[Fact]
+		public void WellknownTrusteesGrantByTheirRules()
+		{
+			TestHost.Start();
+			Doc l_all = new Doc();
+			l_all.AddACE("Read", ATServices.GroupXSAllGuid, true);
+			Doc l_authenticated = new Doc();
+			l_authenticated.AddACE("Read", ATServices.GroupXSAuthenticateGuid, true);
+			Doc l_anonymous = new Doc();
+			l_anonymous.AddACE("Read", ATServices.GroupXSAnonymGuid, true);
+
+			ATGuid l_user = NewUser();
+			Assert.True(HasAccessAs(l_user, l_all, "Read"));
+			Assert.True(HasAccessAs(l_user, l_authenticated, "Read"));
+			Assert.False(HasAccessAs(l_user, l_anonymous, "Read"));
+
+			ATAuthenticationServices.PushAuthenticationToken(new ATSecurityAccessToken(ATServices.UserXSAnonymGuid, new ATPrivilegeBits(), null, ATGuid.EmptyGuid(), ATSecurityAccessToken.UserTypeEnum.Unknown, "", "anonymous"));
+			try
+			{
+				Assert.Equal("<anonymous>", ATAuthenticationServices.ClientIdentity.Fullname);
+				Assert.True(l_all.HasAccess("Read", ATGuid.EmptyGuid(), false));
+				Assert.True(l_anonymous.HasAccess("Read", ATGuid.EmptyGuid(), false));
+				Assert.False(l_authenticated.HasAccess("Read", ATGuid.EmptyGuid(), false));
+			}
+			finally
+			{
+				ATAuthenticationServices.PopAuthenticationToken();
+			}
+		}
+
+		[Fact]
 		public void RoleHoldersAreAskedOnceAndCachedUntilEmptied()
 		{
 			TestHost.Start();

@@ -12,7 +12,7 @@ namespace CALBEREL.Atlas.Tests.Visualization
 	{
 		private const string ManagerName = "ActionManager.Test";
 
-		private class Result : IATVisualActionResult
+		private class OkResult : IATVisualActionResult
 		{
 			public ATVisualServices.EnActionResult Result
 			{
@@ -23,7 +23,7 @@ namespace CALBEREL.Atlas.Tests.Visualization
 		[ATVisualActionType(ActionAuthorizationLevel = ATVisualActionAuthorizationLevels.Administrator, ActionType = ATVisualActionTypes.Update)]
 		private class UpdateAction : ATVisualAction
 		{
-			public readonly Result Result = new Result();
+			public readonly OkResult Result = new OkResult();
 			public readonly ATVisualParamObject Parameter = new ATVisualParamObject();
 
 			public override string ActionID
