@@ -1,9 +1,14 @@
 using System;
 using System.IO;
 
+using CALBEREL.Atlas.Directory;
+using CALBEREL.Atlas.Events;
 using CALBEREL.Atlas.Host;
+using CALBEREL.Atlas.License;
 using CALBEREL.Atlas.Log;
+using CALBEREL.Atlas.Performance;
 using CALBEREL.Atlas.Security;
+using CALBEREL.Atlas.Settings;
 
 namespace CALBEREL.Atlas.Example
 {
@@ -34,8 +39,27 @@ namespace CALBEREL.Atlas.Example
 
 			ATLogManager.Active = true;
 			Console.WriteLine("Log manager: " + (ATLogManager.Instance != null ? "running" : "not running"));
-
 			Console.WriteLine("Security manager: " + (ATSecurityManager.Instance != null ? "running" : "not running"));
+			Console.WriteLine("Authentication methods: " + ATAuthenticationServices.AuthentificationMethods.Count);
+			Console.WriteLine("Directory: configuration root " + ATDirectoryServices.GetDN(ATDirectoryServices.ConfigurationRootGuid));
+
+			ATEventDistributorJournal.Instance.Init();
+			ATEventDistributorPresence.Instance.Init();
+			ATEventDistributorTelephony.Instance.Init();
+			ATEventDistributorVoicemail.Instance.Init();
+			Console.WriteLine("Event distributors: journal, presence, telephony, voicemail");
+
+			using (PerformanceCounterSystem l_counters = PerformanceCounterSystem.CreateCounterSystem())
+			{
+				l_counters.RegisterCounters<ExamplePerformanceCounters>();
+				Console.WriteLine("Performance counters: registered");
+			}
+
+			ATUserSettingsManager.Instance.RegisterUserSettings();
+			Console.WriteLine("User settings: registered");
+
+			ATSingleLicenseClient l_license = ATLicenseServices.CreateSingleLicenseClientTemp(new ATLicenseRequest { ProductCode = ATLicenseServices.XServerProductCode, Edition = 1, Version = ATLicenseServices.CurrentProductLicenseVersion, UsedBy = "example" });
+			Console.WriteLine("Licence for product " + ATLicenseServices.XServerProductCode + ": " + l_license.LicenseState);
 			return 0;
 		}
 	}
