@@ -18,11 +18,6 @@ namespace CALBEREL.Atlas
 		public static readonly ATGuid EmptyGuid = ATGuid.Empty;
 
 		/// <summary>
-		/// The administrator user XSAdmin.
-		/// </summary>
-		public static readonly ATGuid UserXSAdminGuid = new ATGuid("00000001-0000-0000-c000-000000000046");
-
-		/// <summary>
 		/// The system user: the caller outside any user call; it always has access.
 		/// </summary>
 		public static readonly ATGuid UserXSSystemGuid = new ATGuid("00000002-0000-0000-c000-000000000046");
