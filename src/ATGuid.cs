@@ -92,42 +92,30 @@ namespace CALBEREL.Atlas
 		/// <summary>
 		/// True for the empty guid.
 		/// </summary>
-		public bool IsEmpty
+		public bool IsEmptyGuid
 		{
 			get { return m_guid == System.Guid.Empty; }
 		}
 
 		/// <summary>
-		/// True for the empty guid, as most callers spell it.
+		/// The guid in braces, e.g. "{00000002-0000-0000-c000-000000000046}".
 		/// </summary>
-		public bool IsEmptyGuid
-		{
-			get { return IsEmpty; }
-		}
-
-		/// <summary>
-		/// The bytes of the guid.
-		/// </summary>
-		public byte[] ToByteArray()
-		{
-			return m_guid.ToByteArray();
-		}
-
 		public override string ToString()
 		{
 			return m_guid.ToString("B");
 		}
 
-		public string ToString(string a_format)
-		{
-			return m_guid.ToString(a_format);
-		}
-
+		/// <summary>
+		/// The hash of the wrapped Guid.
+		/// </summary>
 		public override int GetHashCode()
 		{
 			return m_guid.GetHashCode();
 		}
 
+		/// <summary>
+		/// True for an ATGuid or Guid of the same value.
+		/// </summary>
 		public override bool Equals(object a_obj)
 		{
 			if (a_obj is ATGuid)
@@ -137,21 +125,33 @@ namespace CALBEREL.Atlas
 			return false;
 		}
 
+		/// <summary>
+		/// True for a guid of the same value.
+		/// </summary>
 		public bool Equals(ATGuid a_other)
 		{
 			return !ReferenceEquals(a_other, null) && m_guid == a_other.m_guid;
 		}
 
+		/// <summary>
+		/// Orders by the wrapped Guid; null comes first.
+		/// </summary>
 		public int CompareTo(ATGuid a_other)
 		{
 			return ReferenceEquals(a_other, null) ? 1 : m_guid.CompareTo(a_other.m_guid);
 		}
 
+		/// <summary>
+		/// Orders by the wrapped Guid; an object that is no ATGuid comes first.
+		/// </summary>
 		public int CompareTo(object a_obj)
 		{
 			return CompareTo(a_obj as ATGuid);
 		}
 
+		/// <summary>
+		/// Value equality; two nulls are equal.
+		/// </summary>
 		public static bool operator ==(ATGuid a_left, ATGuid a_right)
 		{
 			if (ReferenceEquals(a_left, null))
@@ -159,16 +159,25 @@ namespace CALBEREL.Atlas
 			return a_left.Equals(a_right);
 		}
 
+		/// <summary>
+		/// Value inequality.
+		/// </summary>
 		public static bool operator !=(ATGuid a_left, ATGuid a_right)
 		{
 			return !(a_left == a_right);
 		}
 
+		/// <summary>
+		/// The wrapped Guid; Guid.Empty for null.
+		/// </summary>
 		public static implicit operator Guid(ATGuid a_guid)
 		{
 			return ReferenceEquals(a_guid, null) ? System.Guid.Empty : a_guid.m_guid;
 		}
 
+		/// <summary>
+		/// Wraps a_guid.
+		/// </summary>
 		public static implicit operator ATGuid(Guid a_guid)
 		{
 			return new ATGuid(a_guid);

@@ -9,11 +9,5 @@ namespace CALBEREL.Atlas
 	[Serializable]
 	public class ATGuidCollection : List<ATGuid>
 	{
-		/// <summary>
-		/// Creates an empty collection.
-		/// </summary>
-		public ATGuidCollection()
-		{
-		}
 	}
 }

@@ -10,13 +10,6 @@ namespace CALBEREL.Atlas
 	public class ATSearchListGuid : List<ATGuid>
 	{
 		/// <summary>
-		/// Creates an empty list.
-		/// </summary>
-		public ATSearchListGuid()
-		{
-		}
-
-		/// <summary>
 		/// Adds each guid of a_other that the list does not hold yet.
 		/// </summary>
 		public void Add(ATSearchListGuid a_other)

@@ -9,11 +9,5 @@ namespace CALBEREL.Atlas
 	[Serializable]
 	public class ATSearchListString : List<string>
 	{
-		/// <summary>
-		/// Creates an empty list.
-		/// </summary>
-		public ATSearchListString()
-		{
-		}
 	}
 }

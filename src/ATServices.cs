@@ -1,12 +1,11 @@
 using System;
-using System.Xml;
-
-using CALBEREL.Atlas.Loader;
+using System.Collections.Specialized;
+using System.Configuration;
 
 namespace CALBEREL.Atlas
 {
 	/// <summary>
-	/// Well-known identifiers of the Atlas platform and access to the server's configuration.
+	/// Well-known identifiers of the Atlas platform and access to the server program's configuration.
 	/// The guids follow the scheme "0000000n-0000-0000-c000-000000000046" of the well-known users
 	/// and groups (XSAdmin is 1 and the group XSAnonym is 6, as the attribute examples show).
 	/// </summary>
@@ -48,27 +47,22 @@ namespace CALBEREL.Atlas
 		public static readonly ATGuid GroupXSAuthenticateGuid = new ATGuid("00000007-0000-0000-c000-000000000046");
 
 		/// <summary>
-		/// Reads settings from the server's configuration file atlas.xml
-		/// (<see cref="ATLoaderServices.ConfigFilePath"/>).
+		/// Reads settings from the configuration file of the server's program
+		/// (Atlas_${version}.exe.config).
 		/// </summary>
 		public static class Config
 		{
 			/// <summary>
-			/// Returns the attribute a_key of the element a_section below the configuration element,
-			/// or a_default where the element or the attribute is missing. A missing or broken
-			/// file throws.
+			/// Returns the value a_key of the name/value section a_section, or a_default where the
+			/// section or the key is missing. The section is read afresh on each call, so a change
+			/// of the file takes effect at run time.
 			/// </summary>
 			public static string GetString(string a_section, string a_key, string a_default)
 			{
-				XmlDocument l_document = new XmlDocument();
-				l_document.XmlResolver = null;
-				l_document.Load(ATLoaderServices.ConfigFilePath);
-				XmlElement l_section = l_document.DocumentElement == null ? null : l_document.DocumentElement[a_section];
-				if (l_section == null || !l_section.HasAttribute(a_key))
-				{
-					return a_default;
-				}
-				return l_section.GetAttribute(a_key);
+				ConfigurationManager.RefreshSection(a_section);
+				NameValueCollection l_section = ConfigurationManager.GetSection(a_section) as NameValueCollection;
+				string l_value = l_section == null ? null : l_section[a_key];
+				return l_value ?? a_default;
 			}
 		}
 	}

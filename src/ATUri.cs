@@ -44,10 +44,25 @@ namespace CALBEREL.Atlas
 			Turns,
 		}
 
+		/// <summary>
+		/// Scheme of the XMPP addresses.
+		/// </summary>
 		public const string UriSchemeXMPP = "xmpp";
+		/// <summary>
+		/// Scheme of the STUN server addresses.
+		/// </summary>
 		public const string UriSchemeStun = "stun";
+		/// <summary>
+		/// Scheme of the STUN over TLS server addresses.
+		/// </summary>
 		public const string UriSchemeStuns = "stuns";
+		/// <summary>
+		/// Scheme of the TURN server addresses.
+		/// </summary>
 		public const string UriSchemeTurn = "turn";
+		/// <summary>
+		/// Scheme of the TURN over TLS server addresses.
+		/// </summary>
 		public const string UriSchemeTurns = "turns";
 
 		private readonly string m_scheme;
@@ -309,14 +324,6 @@ namespace CALBEREL.Atlas
 		}
 
 		/// <summary>
-		/// The resource of an XMPP address (after '/'); "" if there is none.
-		/// </summary>
-		public string Resource
-		{
-			get { return m_resource; }
-		}
-
-		/// <summary>
 		/// The parameters with their leading '?' or ';', e.g. "?transport=udp"; "" if there are none.
 		/// </summary>
 		public string Parameter
@@ -447,6 +454,9 @@ namespace CALBEREL.Atlas
 			return Uri;
 		}
 
+		/// <summary>
+		/// True for an address of the same text (XMPP addresses ignoring case).
+		/// </summary>
 		public bool Equals(ATUri a_other)
 		{
 			if ((object)a_other == null)
@@ -456,11 +466,17 @@ namespace CALBEREL.Atlas
 			return string.Equals(Uri, a_other.Uri, m_scheme == UriSchemeXMPP ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal);
 		}
 
+		/// <summary>
+		/// See <see cref="Equals(ATUri)"/>.
+		/// </summary>
 		public override bool Equals(object a_obj)
 		{
 			return Equals(a_obj as ATUri);
 		}
 
+		/// <summary>
+		/// The hash of the text, matching <see cref="Equals(ATUri)"/>.
+		/// </summary>
 		public override int GetHashCode()
 		{
 			return (m_scheme == UriSchemeXMPP ? Uri.ToLowerInvariant() : Uri).GetHashCode();

@@ -73,21 +73,33 @@ namespace CALBEREL.Atlas.Config
 			get { return GetBool(LoggingNode, "openTelemetryLogUseBatchExportProcessor", false); }
 		}
 
+		/// <summary>
+		/// Most log records the batch export holds in its queue.
+		/// </summary>
 		public static int OpenTelemetryLogBatchExportProcessorMaxQueueSize
 		{
 			get { return GetInt(LoggingNode, "openTelemetryLogBatchExportProcessorMaxQueueSize", 2048); }
 		}
 
+		/// <summary>
+		/// Milliseconds between two batch exports.
+		/// </summary>
 		public static int OpenTelemetryLogBatchExportProcessorScheduledDelayMilliseconds
 		{
 			get { return GetInt(LoggingNode, "openTelemetryLogBatchExportProcessorScheduledDelayMilliseconds", 5000); }
 		}
 
+		/// <summary>
+		/// Milliseconds a batch export may take.
+		/// </summary>
 		public static int OpenTelemetryLogBatchExportProcessorExporterTimeoutMilliseconds
 		{
 			get { return GetInt(LoggingNode, "openTelemetryLogBatchExportProcessorExporterTimeoutMilliseconds", 30000); }
 		}
 
+		/// <summary>
+		/// Most log records exported in one batch.
+		/// </summary>
 		public static int OpenTelemetryLogBatchExportProcessorMaxExportBatchSize
 		{
 			get { return GetInt(LoggingNode, "openTelemetryLogBatchExportProcessorMaxExportBatchSize", 512); }

@@ -31,6 +31,7 @@ namespace CALBEREL.Atlas.Config
 				}
 				catch (Exception)
 				{
+					// A key that cannot be read counts as missing.
 				}
 				return ATInstallationControlModes.None;
 			}

@@ -5,6 +5,9 @@ namespace CALBEREL.Atlas.Config
 	/// </summary>
 	public enum ATInstallationControlModes
 	{
+		/// <summary>
+		/// No mode is set.
+		/// </summary>
 		None = 0,
 	}
 }

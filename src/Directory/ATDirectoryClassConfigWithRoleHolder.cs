@@ -4,6 +4,7 @@ using System.Runtime.Remoting;
 using System.Xml.Serialization;
 
 using CALBEREL.Atlas.Resource;
+using CALBEREL.Atlas.Settings;
 using CALBEREL.Atlas.Security;
 using CALBEREL.Atlas.Loader;
 using CALBEREL.Atlas.Data;

@@ -5,6 +5,7 @@ using System.Runtime.Serialization.Json;
 using System.ServiceModel;
 using CALBEREL.Atlas;
 using CALBEREL.Atlas.Connection;
+using CALBEREL.Atlas.Events.Wcf;
 using CALBEREL.Atlas.Events.Wcf.Contracts;
 using CALBEREL.Atlas.Log;
 

@@ -6,6 +6,7 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using CALBEREL.Atlas;
 using CALBEREL.Atlas.Connection;
+using CALBEREL.Atlas.Events.Wcf;
 using CALBEREL.Atlas.Events.Wcf.Contracts;
 using CALBEREL.Atlas.Log;
 

@@ -8,14 +8,5 @@ namespace CALBEREL.Atlas.License
 	[Serializable]
 	public class ATLicenseFeatureClient
 	{
-		/// <summary>
-		/// The granted request: the feature and its user.
-		/// </summary>
-		public ATLicenseFeatureRequest Request { get; private set; }
-
-		public ATLicenseFeatureClient(ATLicenseFeatureRequest a_request)
-		{
-			Request = a_request;
-		}
 	}
 }

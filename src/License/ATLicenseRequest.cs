@@ -8,10 +8,19 @@ namespace CALBEREL.Atlas.License
 	[Serializable]
 	public class ATLicenseRequest
 	{
+		/// <summary>
+		/// Code of the requested product.
+		/// </summary>
 		public int ProductCode { get; set; }
 
+		/// <summary>
+		/// Edition of the requested product.
+		/// </summary>
 		public int Edition { get; set; }
 
+		/// <summary>
+		/// Version of the requested product.
+		/// </summary>
 		public int Version { get; set; }
 
 		/// <summary>
@@ -24,6 +33,9 @@ namespace CALBEREL.Atlas.License
 		/// </summary>
 		public DateTime ValidTo { get; set; }
 
+		/// <summary>
+		/// The request's fields, for the log.
+		/// </summary>
 		public override string ToString()
 		{
 			return string.Format("ProductCode: '{0}' Edition: '{1}' Version: '{2}' UsedBy: '{3}' ValidTo: '{4}'", ProductCode, Edition, Version, UsedBy, ValidTo);

@@ -8,11 +8,5 @@ namespace CALBEREL.Atlas.License
 	[Serializable]
 	public class ATProductCode
 	{
-		public int Code { get; private set; }
-
-		public ATProductCode(int a_code)
-		{
-			Code = a_code;
-		}
 	}
 }

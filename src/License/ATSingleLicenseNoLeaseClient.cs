@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using CALBEREL.Atlas.Runtime;
 
 namespace CALBEREL.Atlas.License
 {

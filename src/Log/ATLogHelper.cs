@@ -41,6 +41,7 @@ namespace CALBEREL.Atlas.Log
 				}
 				catch (FormatException)
 				{
+					// No format string for these parameters: they are appended below.
 				}
 			}
 			StringBuilder text = new StringBuilder(msg);

@@ -9,6 +9,9 @@ namespace CALBEREL.Atlas.Log
 	[Flags]
 	public enum ATProductCALBEREL
 	{
+		/// <summary>
+		/// No product.
+		/// </summary>
 		None = 0,
 	}
 }

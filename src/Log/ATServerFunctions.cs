@@ -9,6 +9,9 @@ namespace CALBEREL.Atlas.Log
 	[Flags]
 	public enum ATServerFunctions
 	{
+		/// <summary>
+		/// No server function.
+		/// </summary>
 		None = 0,
 	}
 }

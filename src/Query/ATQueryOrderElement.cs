@@ -8,7 +8,9 @@ namespace CALBEREL.Atlas.Query
 		/// <summary>Direction of the sort</summary>
 		public enum enumOrderDirection
 		{
+			/// <summary>Smallest value first</summary>
 			ascending,
+			/// <summary>Largest value first</summary>
 			descending
 		}
 

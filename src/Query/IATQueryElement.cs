@@ -5,6 +5,7 @@ namespace CALBEREL.Atlas.Query
 	/// </summary>
 	public interface IATQueryElement
 	{
+		/// <summary>Calls the Visit method of a_visitor that belongs to the type of this element</summary>
 		void ReceiveVisitor (IATQueryVisitor a_visitor);
 	}
 }

@@ -76,6 +76,9 @@ namespace CALBEREL.Atlas.Resource
 			return a_ex.GetType().Name + ": " + a_ex.Message;
 		}
 
+		/// <summary>
+		/// The text for a log entry, exceptions written as type and message.
+		/// </summary>
 		public override string ToString()
 		{
 			return GetValueForLogging(this, false);

@@ -23,14 +23,6 @@ namespace CALBEREL.Atlas.Resource
 		}
 
 		/// <summary>
-		/// The key of the text.
-		/// </summary>
-		public string Key
-		{
-			get { return m_key; }
-		}
-
-		/// <summary>
 		/// The arguments of the text.
 		/// </summary>
 		public object[] Params
@@ -38,6 +30,9 @@ namespace CALBEREL.Atlas.Resource
 			get { return m_args; }
 		}
 
+		/// <summary>
+		/// The rendered text.
+		/// </summary>
 		public override string ToString()
 		{
 			return ATResourceServices.Format(m_module, m_key, m_args);

@@ -2,29 +2,19 @@ using System.Collections.Generic;
 
 namespace CALBEREL.Atlas.StunTurn
 {
-	/// <summary>
-	/// An ICE server as a TURN cloud service hands it out (WebRTC RTCIceServer).
-	/// </summary>
-	public class ATIceServer
-	{
-		/// <summary>
-		/// The server's address (older form with one url).
-		/// </summary>
-		public string Url { get; set; }
+    /// <summary>
+    /// An ICE server as a TURN cloud service hands it out (WebRTC RTCIceServer).
+    /// </summary>
+    public class ATIceServer
+    {
+        /// <summary>
+        /// The server's address (older form with one url).
+        /// </summary>
+        public string Url { get; set; }
 
-		/// <summary>
-		/// The server's addresses.
-		/// </summary>
-		public List<string> Urls { get; set; }
-
-		/// <summary>
-		/// User name for the TURN addresses.
-		/// </summary>
-		public string Username { get; set; }
-
-		/// <summary>
-		/// Credential for the TURN addresses.
-		/// </summary>
-		public string Credential { get; set; }
-	}
+        /// <summary>
+        /// The server's addresses.
+        /// </summary>
+        public List<string> Urls { get; set; }
+    }
 }

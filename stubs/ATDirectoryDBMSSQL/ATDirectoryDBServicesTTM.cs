@@ -392,7 +392,7 @@ namespace CALBEREL.Atlas.Directory.MSSQL
 
 		public string BuildRDN(string a_rdnAttribute, string a_rdnValue)
 		{
-			return BuildRDN(a_rdnAttribute, a_rdnValue, false);
+			throw new NotSupportedException();
 		}
 
 		/// <summary>

@@ -38,6 +38,9 @@ namespace CALBEREL.Atlas.Host
 			set { m_objects[a_objectName] = value; }
 		}
 
+		/// <summary>
+		/// The stand-in a_objectName of the Atlas module; null for other modules.
+		/// </summary>
 		public object GetObject(string a_moduleId, string a_objectName)
 		{
 			return a_moduleId == ATLoaderServices.ModuleIdAtlas ? this[a_objectName] : null;
@@ -45,12 +48,12 @@ namespace CALBEREL.Atlas.Host
 
 		public bool IsModuleAvailable(string a_moduleID)
 		{
-			return a_moduleID == ATLoaderServices.ModuleIdAtlas;
+			throw new NotSupportedException();
 		}
 
 		public bool IsModuleAvailable(string a_moduleID, bool a_searchOnOtherServers)
 		{
-			return IsModuleAvailable(a_moduleID);
+			throw new NotSupportedException();
 		}
 
 		public Hashtable GetInstalledModules()

@@ -265,21 +265,14 @@ namespace CALBEREL.Atlas.Host
 			Record("ProcessLicenseRequests " + a_allocateRequests.Count + " " + a_releaseRequests.Count);
 		}
 
-		/// <summary>
-		/// The user holds no licence, so none is released.
-		/// </summary>
 		public void ReleaseAllLicenses(ATGuid a_branchId, ATGuid a_userId, string a_licenceTimestamp)
 		{
-			Record("ReleaseAllLicenses " + a_branchId + " " + a_userId);
+			throw new NotSupportedException();
 		}
 
-		/// <summary>
-		/// The user holds no licence.
-		/// </summary>
 		public List<int> GetProductCodes(ATGuid a_branchId, ATGuid a_userId)
 		{
-			Record("GetProductCodes " + a_branchId + " " + a_userId);
-			return new List<int>();
+			throw new NotSupportedException();
 		}
 
 		public Dictionary<int, ATLicenseContingentInfoProductState> GetLicenseProblemsFromUser(ATGuid a_branchId, ATGuid a_userId)

@@ -1,10 +1,10 @@
 // Stand-in of the Atlas server's role manager module, served as ATLoaderServices.ObjectNameRoleManager.
-// It keeps the role holders that the directory classes report (insert, delete, move, rename) in
+// It keeps the role holders that the directory classes report (insert, delete) in
 // memory. Like the real module it only accepts new role holders while the server runs. Members
 // that no job calls throw NotSupportedException.
 // It is also the role-holder service (IATSecRoleHolder) that the security manager asks for the
-// container hierarchies and the role holders of a container and right: these are set by the
-// caller (SetContainerHierarchy, SetRoleHolderGuids), and FireOnEmptyCache raises EventOnEmptyCache.
+// container hierarchies (read from the directory) and the role holders of a container and right
+// (set by the caller through SetRoleHolderGuids), and FireOnEmptyCache raises EventOnEmptyCache.
 using System;
 using System.Collections.Generic;
 
@@ -23,10 +23,7 @@ namespace CALBEREL.Atlas.Host
 	{
 		private static readonly object m_lock = new object();
 		private static readonly Dictionary<ATGuid, ATGuid> m_roleHolderParents = new Dictionary<ATGuid, ATGuid>();
-		private static readonly Dictionary<ATGuid, string> m_roleHolderRdns = new Dictionary<ATGuid, string>();
-		private static readonly Dictionary<ATGuid, ATGuid[]> m_containerHierarchies = new Dictionary<ATGuid, ATGuid[]>();
 		private static readonly Dictionary<string, ATGuid[]> m_roleHolderGuids = new Dictionary<string, ATGuid[]>();
-		private static readonly Dictionary<string, string[]> m_roleHolderSipXmppAddresses = new Dictionary<string, string[]>();
 		private static ATDelegateOnEmptyCache m_eventOnEmptyCache;
 
 		/// <summary>
@@ -47,15 +44,6 @@ namespace CALBEREL.Atlas.Host
 				return m_roleHolderParents[a_guid];
 		}
 
-		/// <summary>
-		/// RDN of the role holder a_guid as last reported.
-		/// </summary>
-		public string GetRoleHolderRdn(ATGuid a_guid)
-		{
-			lock (m_lock)
-				return m_roleHolderRdns[a_guid];
-		}
-
 		#region IATDirectoryRoleHolderEvents Members
 
 		/// <summary>
@@ -71,7 +59,6 @@ namespace CALBEREL.Atlas.Host
 			lock (m_lock)
 			{
 				m_roleHolderParents[a_guid] = obj.ParentObjectGuid;
-				m_roleHolderRdns[a_guid] = obj.RDN;
 			}
 			ATDirectoryProperty modifyTimeStamp = obj.Properties[ATDirectoryClass.PropertyNameModifyTimeStamp];
 			a_modifyTS = DateTime.Parse(modifyTimeStamp.Values[0], System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AssumeUniversal | System.Globalization.DateTimeStyles.AdjustToUniversal);
@@ -83,40 +70,22 @@ namespace CALBEREL.Atlas.Host
 			lock (m_lock)
 			{
 				m_roleHolderParents.Remove(a_guid);
-				m_roleHolderRdns.Remove(a_guid);
 			}
 		}
 
 		public void DoMove(ATGuid a_guid, ATGuid a_newParentGuid)
 		{
-			lock (m_lock)
-			{
-				if (m_roleHolderParents.ContainsKey(a_guid))
-					m_roleHolderParents[a_guid] = a_newParentGuid;
-			}
+			throw new NotSupportedException();
 		}
 
 		public void DoRename(ATGuid a_guid, string a_newRDN)
 		{
-			lock (m_lock)
-			{
-				if (m_roleHolderRdns.ContainsKey(a_guid))
-					m_roleHolderRdns[a_guid] = a_newRDN;
-			}
+			throw new NotSupportedException();
 		}
 
 		#endregion
 
 		#region IATSecRoleHolder Members
-
-		/// <summary>
-		/// Sets the hierarchy of a_containerGuid: the container first, then its parents.
-		/// </summary>
-		public void SetContainerHierarchy(ATGuid a_containerGuid, params ATGuid[] a_hierarchy)
-		{
-			lock (m_lock)
-				m_containerHierarchies[a_containerGuid] = a_hierarchy;
-		}
 
 		/// <summary>
 		/// Sets the holders of a_right in a_containerGuid; null removes them.
@@ -125,15 +94,6 @@ namespace CALBEREL.Atlas.Host
 		{
 			lock (m_lock)
 				m_roleHolderGuids[a_containerGuid + "/" + a_right] = a_holderGuids;
-		}
-
-		/// <summary>
-		/// Sets the SIP/XMPP addresses holding a_right in a_containerGuid; null removes them.
-		/// </summary>
-		public void SetRoleHolderSipXmppAddresses(ATGuid a_containerGuid, string a_right, params string[] a_addresses)
-		{
-			lock (m_lock)
-				m_roleHolderSipXmppAddresses[a_containerGuid + "/" + a_right] = a_addresses;
 		}
 
 		/// <summary>
@@ -155,18 +115,24 @@ namespace CALBEREL.Atlas.Host
 		}
 
 		/// <summary>
-		/// The hierarchy set for a_containerGuid; a container with none set is its own hierarchy.
+		/// The hierarchy of a_containerGuid as the directory holds it: the container first, then its
+		/// parents up to the root. A container that the directory does not know ends the hierarchy.
 		/// </summary>
 		public ATGuidCollection GetContainerHierarchy(ATGuid a_containerGuid)
 		{
 			ATGuidCollection l_result = new ATGuidCollection();
-			lock (m_lock)
+			ATGuid l_guid = a_containerGuid;
+			while (l_guid != null && !l_guid.IsEmptyGuid)
 			{
-				ATGuid[] l_hierarchy;
-				if (m_containerHierarchies.TryGetValue(a_containerGuid, out l_hierarchy))
-					l_result.AddRange(l_hierarchy);
-				else
-					l_result.Add(a_containerGuid);
+				l_result.Add(l_guid);
+				try
+				{
+					l_guid = ATDirectoryServices.ReadObject(l_guid, null).ParentObjectGuid;
+				}
+				catch (ATDirectoryUnknownObjectException)
+				{
+					break;
+				}
 			}
 			return l_result;
 		}
@@ -187,18 +153,9 @@ namespace CALBEREL.Atlas.Host
 			}
 		}
 
-		/// <summary>
-		/// The SIP/XMPP addresses set for a_right in a_containerGuid, or null.
-		/// </summary>
 		public HashSet<string> GetRoleHolderSipXmppAddresses(ATGuid a_containerGuid, string a_right, bool a_firstCall, ref bool a_bUserInheritanceAllowed, ref bool a_ownerRoleholderInheritanceAllowed)
 		{
-			lock (m_lock)
-			{
-				string[] l_addresses;
-				if (!m_roleHolderSipXmppAddresses.TryGetValue(a_containerGuid + "/" + a_right, out l_addresses) || l_addresses == null)
-					return null;
-				return new HashSet<string>(l_addresses);
-			}
+			throw new NotSupportedException();
 		}
 
 		#endregion

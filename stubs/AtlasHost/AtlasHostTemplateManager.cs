@@ -12,13 +12,12 @@ using CALBEREL.Atlas.Template;
 namespace CALBEREL.Atlas.Host
 {
 	/// <summary>
-	/// Template manager stand-in: the templates by guid, with the container each was created in.
+	/// Template manager stand-in: the templates by guid.
 	/// </summary>
 	public class AtlasHostTemplateManager : AtlasHostStandIn
 	{
 		private static readonly object m_lock = new object();
 		private static readonly Dictionary<ATGuid, ATTemplate> m_templates = new Dictionary<ATGuid, ATTemplate>();
-		private static readonly Dictionary<ATGuid, ATGuid> m_containers = new Dictionary<ATGuid, ATGuid>();
 
 		/// <summary>
 		/// Creates the stand-in; Interface is what the server hands out.
@@ -36,48 +35,22 @@ namespace CALBEREL.Atlas.Host
 			get { return (IATTemplateManager)GetTransparentProxy(); }
 		}
 
-		/// <summary>
-		/// The container the template a_templateGuid was created or saved in; null if none.
-		/// </summary>
-		public static ATGuid GetContainer(ATGuid a_templateGuid)
-		{
-			lock (m_lock)
-				return m_containers.TryGetValue(a_templateGuid, out ATGuid l_container) ? l_container : null;
-		}
-
 		#region IATTemplateManager members called by the jobs
 
 		/// <summary>
-		/// The templates whose guid, name or category (a_queryParm) is a_filtervalue; All gives
-		/// every template.
+		/// The templates whose guid is a_filtervalue; the jobs query by guid only.
 		/// </summary>
 		public ArrayList Query(ATTemplateQueryParam a_queryParm, string a_filtervalue)
 		{
+			if (a_queryParm != ATTemplateQueryParam.Guid)
+				throw new NotSupportedException(a_queryParm.ToString());
 			ArrayList l_result = new ArrayList();
 			lock (m_lock)
 			{
 				foreach (ATTemplate l_template in m_templates.Values)
 				{
-					switch (a_queryParm)
-					{
-						case ATTemplateQueryParam.Guid:
-							if (l_template.Guid.ToString().Equals(a_filtervalue, StringComparison.OrdinalIgnoreCase))
-								l_result.Add(l_template);
-							break;
-						case ATTemplateQueryParam.Name:
-							if (l_template.Name == a_filtervalue)
-								l_result.Add(l_template);
-							break;
-						case ATTemplateQueryParam.Category:
-							if (l_template.Category == a_filtervalue)
-								l_result.Add(l_template);
-							break;
-						case ATTemplateQueryParam.All:
-							l_result.Add(l_template);
-							break;
-						default:
-							throw new NotSupportedException(a_queryParm.ToString());
-					}
+					if (l_template.Guid.ToString().Equals(a_filtervalue, StringComparison.OrdinalIgnoreCase))
+						l_result.Add(l_template);
 				}
 			}
 			return l_result;
@@ -92,7 +65,7 @@ namespace CALBEREL.Atlas.Host
 		}
 
 		/// <summary>
-		/// Stores a new template in the container aContainer.
+		/// Stores a new template; the in-memory store keeps no containers.
 		/// </summary>
 		public ATGuid TemplateCreate(ATTemplate aTemplate, ATGuid aContainer)
 		{
@@ -105,7 +78,6 @@ namespace CALBEREL.Atlas.Host
 				if (m_templates.ContainsKey(aTemplate.Guid))
 					throw new ArgumentException("Template " + aTemplate.Guid + " exists", nameof(aTemplate));
 				m_templates[aTemplate.Guid] = aTemplate;
-				m_containers[aTemplate.Guid] = aContainer;
 				return aTemplate.Guid;
 			}
 		}
@@ -119,7 +91,7 @@ namespace CALBEREL.Atlas.Host
 		}
 
 		/// <summary>
-		/// Replaces a stored template, in the container aContainer.
+		/// Replaces a stored template; the in-memory store keeps no containers.
 		/// </summary>
 		public ATGuid TemplateSave(ATTemplate aTemplate, ATGuid aContainer)
 		{
@@ -130,7 +102,6 @@ namespace CALBEREL.Atlas.Host
 				if (aTemplate.Guid == null || !m_templates.ContainsKey(aTemplate.Guid))
 					throw new ArgumentException("Unknown template " + aTemplate.Guid, nameof(aTemplate));
 				m_templates[aTemplate.Guid] = aTemplate;
-				m_containers[aTemplate.Guid] = aContainer;
 				return aTemplate.Guid;
 			}
 		}

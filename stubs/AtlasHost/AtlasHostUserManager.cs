@@ -6,7 +6,6 @@
 using System;
 using System.Collections.Generic;
 
-using CALBEREL.Atlas.Container;
 using CALBEREL.Atlas.User;
 
 namespace CALBEREL.Atlas.Host
@@ -93,22 +92,10 @@ namespace CALBEREL.Atlas.Host
 		/// The display name of the user (the stand-in keeps no account names or config group
 		/// paths); null for an unknown user.
 		/// </summary>
-		public string UserGetName(ATGuid guid, bool addAccountName, bool addConfigGroupPath)
+		public string UserGetName(ATGuid a_guid, bool a_addAccountName, bool a_addConfigGroupPath)
 		{
-			AtlasHostUser l_user = GetUser(guid);
+			AtlasHostUser l_user = GetUser(a_guid);
 			return l_user == null ? null : l_user.DisplayName;
-		}
-
-		#endregion
-
-		#region IATBranchManager members called by the jobs
-
-		/// <summary>
-		/// The stand-in keeps no branches or config groups: null for every guid.
-		/// </summary>
-		public ATConfigGroup ConfigGroupQuery(ATGuid aGuid, bool aSupportBranchGuid, bool aIncludeFunctions, bool aUserCount)
-		{
-			return null;
 		}
 
 		#endregion
@@ -118,10 +105,10 @@ namespace CALBEREL.Atlas.Host
 		/// <summary>
 		/// True where a_guid was made an administrator.
 		/// </summary>
-		public bool IsAdmin(ATGuid aGuid)
+		public bool IsAdmin(ATGuid a_guid)
 		{
 			lock (m_lock)
-				return m_administrators.Contains(aGuid);
+				return m_administrators.Contains(a_guid);
 		}
 
 		#endregion

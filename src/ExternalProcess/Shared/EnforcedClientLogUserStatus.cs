@@ -1,4 +1,3 @@
-using System;
 using System.Runtime.Serialization;
 
 namespace CALBEREL.Atlas.ExternalProcess.Shared
@@ -9,25 +8,5 @@ namespace CALBEREL.Atlas.ExternalProcess.Shared
 	[DataContract(Name = "EnforcedClientLogUserStatus")]
 	public class EnforcedClientLogUserStatus
 	{
-		/// <summary>
-		/// Holds a_state recorded at a_stateChanged.
-		/// </summary>
-		public EnforcedClientLogUserStatus(EnforcedClientLogUserState a_state, DateTime a_stateChanged)
-		{
-			State = a_state;
-			StateChanged = a_stateChanged;
-		}
-
-		/// <summary>
-		/// The recorded state.
-		/// </summary>
-		[DataMember]
-		public EnforcedClientLogUserState State { get; private set; }
-
-		/// <summary>
-		/// When the state was recorded.
-		/// </summary>
-		[DataMember]
-		public DateTime StateChanged { get; private set; }
 	}
 }

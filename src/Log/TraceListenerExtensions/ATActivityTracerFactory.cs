@@ -36,9 +36,11 @@ namespace CALBEREL.Atlas.Log.TraceListenerExtensions
 			private readonly bool m_operationStarted;
 			private bool m_disposed;
 
+			/// <summary>
+			/// Sets the activity id and starts the operation a_activityName, if one is named.
+			/// </summary>
 			public ATEmptyActivityTracer(Guid a_activityId, string a_activityName)
 			{
-				ActivityId = a_activityId;
 				m_previousId = Trace.CorrelationManager.ActivityId;
 				Trace.CorrelationManager.ActivityId = a_activityId;
 				if (!string.IsNullOrEmpty(a_activityName))
@@ -48,8 +50,9 @@ namespace CALBEREL.Atlas.Log.TraceListenerExtensions
 				}
 			}
 
-			public Guid ActivityId { get; }
-
+			/// <summary>
+			/// Stops the operation and restores the previous activity id.
+			/// </summary>
 			public void Dispose()
 			{
 				if (m_disposed)

@@ -8,9 +8,5 @@ namespace CALBEREL.Atlas.Log.TraceListenerExtensions
 	/// </summary>
 	public interface IATActivityTracer : IDisposable
 	{
-		/// <summary>
-		/// Id of the activity.
-		/// </summary>
-		Guid ActivityId { get; }
 	}
 }

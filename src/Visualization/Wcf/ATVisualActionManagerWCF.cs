@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using CALBEREL.Atlas;
+using CALBEREL.Atlas.ATCltDefines;
 using CALBEREL.Atlas.Visualization;
 using CALBEREL.Atlas.Visualization.Wcf.Contracts;
 using CALBEREL.Atlas.Loader;

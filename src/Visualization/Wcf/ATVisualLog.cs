@@ -1,5 +1,6 @@
 using System;
 using CALBEREL.Atlas.Log;
+using CALBEREL.Atlas.ATCltDefines;
 
 namespace CALBEREL.Atlas.Visualization.Wcf
 {

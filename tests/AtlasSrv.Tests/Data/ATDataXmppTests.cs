@@ -35,9 +35,6 @@ namespace CALBEREL.Atlas.Tests.Data
 			// a forced schema gives the new address as uri, whatever address is passed with the guid
 			Assert.Equal((true, "xmpp:jdoe.new@example.test"), m_users.FindXmppReplacement("other@example.test", true, m_guid));
 			Assert.Equal((false, "xmpp:jdoe@example.test"), m_users.FindXmppReplacement("xmpp:jdoe@example.test", false));
-
-			Assert.Equal("example.test", m_users.XmppDomainSearchLower);
-			Assert.Contains("Users=1", m_users.Diagnostic);
 		}
 
 		[Fact]

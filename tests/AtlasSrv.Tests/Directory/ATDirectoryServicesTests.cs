@@ -1,6 +1,7 @@
 using System;
 
 using CALBEREL.Atlas.Directory;
+using CALBEREL.Atlas.Query;
 using Xunit;
 
 namespace CALBEREL.Atlas.Tests.Directory
@@ -77,6 +78,8 @@ namespace CALBEREL.Atlas.Tests.Directory
 
 			Assert.NotNull(ATDirectoryServices.GetChildObjects(other, null, new[] { "container" }, false)[obj.ObjectGuid]);
 			Assert.Null(ATDirectoryServices.GetChildObjects(other, null, new[] { "person" }, false)[obj.ObjectGuid]);
+			Assert.NotNull(ATDirectoryServices.GetChildObjects(other, null, new ATQuery(new ATQueryElementEqual("description", "X")), false)[obj.ObjectGuid]);
+			Assert.Null(ATDirectoryServices.GetChildObjects(other, null, new[] { "container" }, new ATQuery(new ATQueryElementEqual("description", "y")), false)[obj.ObjectGuid]);
 			Assert.Equal(0, ATDirectoryServices.GetChildObjects(parent, null, false).Count);
 			Assert.NotNull(ATDirectoryServices.GetChildObjects(ATDirectoryServices.ConfigurationRootGuid, null, new[] { "container" }, true)[obj.ObjectGuid]);
 		}

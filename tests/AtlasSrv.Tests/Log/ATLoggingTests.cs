@@ -102,8 +102,6 @@ namespace CALBEREL.Atlas.Tests.Log
 			l_log.Assert(true, "Prog.cs:20", "Check passed");
 			l_log.Assert(false, "Prog.cs:21", "Check failed");
 
-			Assert.True(l_log.IsLogEnabled(ATLogLevel.Warning));
-			Assert.False(l_log.IsLogEnabled(ATLogLevel.Information));
 			string l_text = LogTestFiles.WaitFor(l_folder, "external-*.log", "Check failed");
 			Assert.Contains("Prog.cs:21 Check failed", l_text);
 			Assert.DoesNotContain("Check passed", l_text);

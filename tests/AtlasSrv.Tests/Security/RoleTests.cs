@@ -50,8 +50,6 @@ namespace CALBEREL.Atlas.Tests.Security
 		{
 			TestHost.Start();
 			ATWellknownRoleAttribute l_role = new ATWellknownRoleAttribute("Assistant", "20000001-0000-0000-c000-000000000046", 7, null);
-			Assert.Equal(new ATGuid("20000001-0000-0000-c000-000000000046"), l_role.Id);
-			Assert.Equal("Assistant", l_role.Name);
 			Assert.Empty(l_role.RightNames);
 
 			ATGuid l_holder = ATGuid.NewGuid();

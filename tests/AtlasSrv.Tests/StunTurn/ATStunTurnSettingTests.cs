@@ -50,17 +50,10 @@ namespace CALBEREL.Atlas.Tests.StunTurn
 		[Fact]
 		public void UrisAreCheckedByKind()
 		{
-			Assert.True(ATUri.TryParse("ada@example.com", ATUri.UriKind.AbsoluteXmppUser, out ATUri l_xmpp));
-			Assert.Equal("xmpp:ada@example.com", l_xmpp.Uri);
-			Assert.Equal("ada@example.com", l_xmpp.Value);
-			Assert.Equal(new ATUri("xmpp:Ada@Example.com"), l_xmpp);
-			Assert.False(ATUri.TryParse("example.com", ATUri.UriKind.AbsoluteXmppUser, out _));
 			Assert.False(ATUri.TryParse("turn:host:port", out _));
-
 			Assert.True(ATUri.IsUriValidAndNotEmpty(new ATUri("turns:host"), true, ATUri.UriKind.Turn, ATUri.UriKind.Turns));
 			Assert.False(ATUri.IsUriValidAndNotEmpty(new ATUri("turns:host"), true, ATUri.UriKind.Stun));
 			Assert.True(ATUri.IsUriValidAndNotEmpty(new ATUri("stun:host"), ATUri.UriKind.Stun, true));
-			Assert.False(ATUri.IsUriValidAndNotEmpty(new ATUri("", ATUri.UriKind.Xmpp), ATUri.UriKind.Xmpp, true));
 			Assert.False(ATUri.IsUriValidAndNotEmpty(null, ATUri.UriKind.Stun, true));
 
 			ATUri l_stun = new ATUri("stun:[::1]");

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 using CALBEREL.Atlas.Host;
 using CALBEREL.Atlas.ScheduleCollection.Public;
@@ -9,6 +10,29 @@ namespace CALBEREL.Atlas.Tests.TeamDesk
 {
 	public class CCConfigurationTests
 	{
+		/// <summary>
+		/// A week's schedule as the configuration manager hands it in, with its exclusions.
+		/// </summary>
+		private class Week : IATScheduledWeekConfig
+		{
+			private readonly List<IATScheduledExclusion> m_exclusions;
+
+			public Week(params IATScheduledExclusion[] a_exclusions)
+			{
+				m_exclusions = new List<IATScheduledExclusion>(a_exclusions);
+			}
+
+			public IReadOnlyList<IATScheduledExclusion> GetExclusions()
+			{
+				return m_exclusions;
+			}
+		}
+
+		private class Exclusion : IATScheduledExclusion
+		{
+			public Guid ID { get; } = Guid.NewGuid();
+		}
+
 		private static CCConfigurationQueue CreateQueue(Guid a_containerID)
 		{
 			return new CCConfigurationQueue(Guid.NewGuid(), "Hotline", "", a_containerID, "Support");
@@ -24,7 +48,7 @@ namespace CALBEREL.Atlas.Tests.TeamDesk
 			Assert.Equal("ScheduledWeek", l_missing.ParamName);
 			Assert.Empty(l_container.Queues);
 
-			l_queue.ScheduledWeek = new ATScheduledWeek(null);
+			l_queue.ScheduledWeek = new Week();
 			l_queue.Extensions["AgentBusy"] = "0";
 			l_queue.Extensions["Empty"] = "";
 			l_queue.AgentNoAnswer = 5;
@@ -41,9 +65,9 @@ namespace CALBEREL.Atlas.Tests.TeamDesk
 		public void AnExclusionNeedsASound()
 		{
 			CCConfigurationContainer l_container = new CCConfigurationContainer(Guid.NewGuid()) { Name = "Support" };
-			ATScheduledExclusion l_exclusion = new ATScheduledExclusion(Guid.NewGuid());
+			Exclusion l_exclusion = new Exclusion();
 			CCConfigurationQueue l_queue = CreateQueue(l_container.ID);
-			l_queue.ScheduledWeek = new ATScheduledWeek(new IATScheduledExclusion[] { l_exclusion });
+			l_queue.ScheduledWeek = new Week(l_exclusion);
 			Assert.Throws<ArgumentOutOfRangeException>(() => l_container.AddQueue(l_queue));
 			Assert.Throws<ArgumentOutOfRangeException>(() => l_queue.GetSoundIdFromExclusionSoundMap(l_exclusion));
 
