@@ -1,6 +1,9 @@
 using System;
 using System.IO;
+using System.ServiceModel;
 
+using CALBEREL.Atlas.Connection;
+using CALBEREL.Atlas.Data;
 using CALBEREL.Atlas.Directory;
 using CALBEREL.Atlas.Events;
 using CALBEREL.Atlas.Host;
@@ -9,6 +12,8 @@ using CALBEREL.Atlas.Log;
 using CALBEREL.Atlas.Performance;
 using CALBEREL.Atlas.Security;
 using CALBEREL.Atlas.Settings;
+using CALBEREL.Atlas.Visualization.Wcf;
+using CALBEREL.Atlas.Visualization.Wcf.Contracts;
 
 namespace CALBEREL.Atlas.Example
 {
@@ -41,6 +46,7 @@ namespace CALBEREL.Atlas.Example
 			Console.WriteLine("Log manager: " + (ATLogManager.Instance != null ? "running" : "not running"));
 			Console.WriteLine("Security manager: " + (ATSecurityManager.Instance != null ? "running" : "not running"));
 			Console.WriteLine("Authentication methods: " + ATAuthenticationServices.AuthentificationMethods.Count);
+			Console.WriteLine("Main database type: " + ATDataServices.GetDatabaseType("Main"));
 			Console.WriteLine("Directory: configuration root " + ATDirectoryServices.GetDN(ATDirectoryServices.ConfigurationRootGuid));
 
 			ATEventDistributorJournal.Instance.Init();
@@ -57,6 +63,15 @@ namespace CALBEREL.Atlas.Example
 
 			ATUserSettingsManager.Instance.RegisterUserSettings();
 			Console.WriteLine("User settings: registered");
+
+			Uri l_consoleAddress = new Uri("http://127.0.0.1:18322/AtlasConsole");
+			ServiceHost l_consoleHost = new ServiceHost(typeof(ATVisualResourceExplorerServerWcf), l_consoleAddress);
+			l_consoleHost.AddServiceEndpoint(typeof(IATVisualResourceExplorerServerContract), new BasicHttpBinding(), "").EndpointBehaviors.Add(new ATCheckClientAddressEndpointBehavior());
+			l_consoleHost.Open();
+			ChannelFactory<IATVisualResourceExplorerServerContract> l_console = new ChannelFactory<IATVisualResourceExplorerServerContract>(new BasicHttpBinding(), new EndpointAddress(l_consoleAddress));
+			Console.WriteLine("Console service: server start complete = " + l_console.CreateChannel().IsServerStartComplete());
+			l_console.Close();
+			l_consoleHost.Close();
 
 			ATSingleLicenseClient l_license = ATLicenseServices.CreateSingleLicenseClientTemp(new ATLicenseRequest { ProductCode = ATLicenseServices.XServerProductCode, Edition = 1, Version = ATLicenseServices.CurrentProductLicenseVersion, UsedBy = "example" });
 			Console.WriteLine("Licence for product " + ATLicenseServices.XServerProductCode + ": " + l_license.LicenseState);
