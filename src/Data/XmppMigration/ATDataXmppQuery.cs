@@ -191,7 +191,7 @@ namespace CALBEREL.Atlas.Data.XmppMigration {
 					CommandTimeout = 0	// do not set off a time-out since some commands take quite a while
 				};
 
-				m_sqlQueryParams?.ToList().ForEach(x => query.Parameters.Add(new SqlParameter(x.Name, x.ParamValue)));
+				m_sqlQueryParams?.ForEach(x => query.Parameters.Add(new SqlParameter(x.Name, x.ParamValue)));
 
 				return query;
 			} catch (Exception ex) {
