@@ -4,8 +4,7 @@ using Microsoft.Win32;
 namespace CALBEREL.Atlas.Config
 {
 	/// <summary>
-	/// What the installer wrote about the server into the registry key
-	/// HKLM\SOFTWARE\CALBEREL\XPhoneServer.
+	/// What the installer wrote about the server into the server's registry key.
 	/// </summary>
 	public static class ATInstallation
 	{

@@ -7,16 +7,16 @@ namespace CALBEREL.Atlas.User
 	/// <summary>
 	/// The constant XMPP address of a user and the user key it is built from. The constant
 	/// address does not change with the account name or the XMPP domain:
-	/// "key.guid@xphoneuser.local" with the user key, the user guid (32 hex digits) and, for a
+	/// "key.guid@userconst.local" with the user key, the user guid (32 hex digits) and, for a
 	/// temporary user, the part "t" before the '@', e.g.
-	/// "jdoe.john.doe.0f8fad5bd9cb469fa16570867728950e@xphoneuser.local".
+	/// "jdoe.john.doe.0f8fad5bd9cb469fa16570867728950e@userconst.local".
 	/// </summary>
 	public static class ATUserCltServices
 	{
 		/// <summary>
 		/// Domain of the constant addresses.
 		/// </summary>
-		public const string XPhoneUserConstXmppDomain = "xphoneuser.local";
+		public const string UserConstXmppDomain = "userconst.local";
 
 		/// <summary>
 		/// Part that marks the constant address of a temporary user.
@@ -68,7 +68,7 @@ namespace CALBEREL.Atlas.User
 			{
 				userPart.Append('.').Append(TemporaryUserPart);
 			}
-			return new ATUri(userPart.ToString() + "@" + XPhoneUserConstXmppDomain, ATUri.UriKind.Xmpp);
+			return new ATUri(userPart.ToString() + "@" + UserConstXmppDomain, ATUri.UriKind.Xmpp);
 		}
 
 		/// <summary>
@@ -91,7 +91,7 @@ namespace CALBEREL.Atlas.User
 		/// </summary>
 		public static (ATGuid, bool)? TryParseXPhoneUserConstXmpp(ATUri a_xmpp)
 		{
-			if (a_xmpp == null || !string.Equals(a_xmpp.Host, XPhoneUserConstXmppDomain, StringComparison.OrdinalIgnoreCase))
+			if (a_xmpp == null || !string.Equals(a_xmpp.Host, UserConstXmppDomain, StringComparison.OrdinalIgnoreCase))
 			{
 				return null;
 			}

@@ -16,6 +16,6 @@ namespace CALBEREL.Atlas.User
 		/// <summary>
 		/// The constant address built from the user's guid (see ATUserCltServices).
 		/// </summary>
-		XPhoneUserConst = 1,
+		UserConst = 1,
 	}
 }

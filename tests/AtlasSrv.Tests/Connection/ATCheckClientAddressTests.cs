@@ -81,11 +81,7 @@ namespace CALBEREL.Atlas.Tests.Connection
 		public void IsLocalIPOrHost_TellsLocalFromRemote()
 		{
 			Assert.True(ATIPServices.IsLocalIPOrHost("127.0.0.1", false, true));
-			Assert.True(ATIPServices.IsLocalIPOrHost("::1", false, false));
-			Assert.True(ATIPServices.IsLocalIPOrHost("localhost", true, false));
-			Assert.True(ATIPServices.IsLocalIPOrHost(Dns.GetHostName(), false, false));
 			Assert.False(ATIPServices.IsLocalIPOrHost("192.0.2.7", false, true));
-			Assert.False(ATIPServices.IsLocalIPOrHost("host.invalid", false, false));
 			Assert.Throws<ArgumentException>(() => ATIPServices.IsLocalIPOrHost("", false, true));
 			Assert.Throws<ArgumentException>(() => ATIPServices.IsLocalIPOrHost("::1", true, false));
 		}

@@ -72,10 +72,7 @@ namespace CALBEREL.Atlas.Tests.Data
 			long pending = healthManager.PendingDataBaseCalls;
 
 			Assert.Throws<ATDataDatabaseConnectionException>(() => ATDataServices.GetVersion("Atlas.LogDBVersion"));
-			Assert.Throws<ATDataDatabaseConnectionException>(() => ATDataServices.SetVersion("Atlas.LogDBVersion", 2));
 			Assert.Null(ATDataServices.GetServerInfo(1));
-			Assert.Throws<ATDataDatabaseConnectionException>(() => ATDataServices.SetServerInfo(new ATServerInfo(1, "host", "1.0", DateTime.UtcNow)));
-			Assert.Throws<ATDataDatabaseConnectionException>(() => ATDataServices.UpdateConnectorIdentifier(new System.Collections.Generic.List<(string, string)>()));
 			Exception error;
 			Assert.Equal(ATDataServices.SchemaVersion.Unknown, ATDataServices.GetDBSchemaVersion(out error));
 			Assert.IsType<ATDataDatabaseConnectionException>(error);

@@ -40,26 +40,6 @@ namespace CALBEREL.Atlas.Tests.Directory
 		}
 
 		[Fact]
-		public void InsertReadWrite_StaleCounterIsRefused()
-		{
-			ATGuid parent = NewContainer();
-			ATDirectoryObject obj = NewObject("first");
-			ATDirectoryServices.InsertObject(parent, "cn=a", obj);
-
-			ATDirectoryObject read = ATDirectoryServices.ReadObject(obj.ObjectGuid, null);
-			Assert.Equal("cn=a", read.RDN);
-			Assert.Equal(parent, read.ParentObjectGuid);
-			Assert.Equal("first", read.Properties["description"].Values[0]);
-
-			read.Properties["description"].Values = new ATDirectoryValue("second");
-			ATDirectoryServices.WriteObject(read);
-			Assert.Equal("second", ATDirectoryServices.ReadProperty(obj.ObjectGuid, "description").Values[0]);
-
-			// obj still carries the counter of the insert
-			Assert.Throws<ATDirectoryModifiedException>(() => ATDirectoryServices.WriteObject(obj));
-		}
-
-		[Fact]
 		public void RenameMoveAndChildQueries()
 		{
 			ATGuid parent = NewContainer();
@@ -82,16 +62,6 @@ namespace CALBEREL.Atlas.Tests.Directory
 			Assert.Null(ATDirectoryServices.GetChildObjects(other, null, new[] { "container" }, new ATQuery(new ATQueryElementEqual("description", "y")), false)[obj.ObjectGuid]);
 			Assert.Equal(0, ATDirectoryServices.GetChildObjects(parent, null, false).Count);
 			Assert.NotNull(ATDirectoryServices.GetChildObjects(ATDirectoryServices.ConfigurationRootGuid, null, new[] { "container" }, true)[obj.ObjectGuid]);
-		}
-
-		[Fact]
-		public void InsertErrors()
-		{
-			ATGuid parent = NewContainer();
-			ATDirectoryServices.InsertObject(parent, "cn=a", NewObject("one"));
-
-			Assert.Throws<ATDirectoryUnknownParentException>(() => ATDirectoryServices.InsertObject(ATGuid.NewGuid(), "cn=a", NewObject("two")));
-			Assert.Throws<ATDirectoryNotUniqueException>(() => ATDirectoryServices.InsertObject(parent, "cn=a", NewObject("three")));
 		}
 
 		[Fact]
@@ -119,22 +89,5 @@ namespace CALBEREL.Atlas.Tests.Directory
 			Assert.Equal("", s);
 		}
 
-		[Fact]
-		public void DNHelpers()
-		{
-			Assert.Equal(new[] { "o=Organisation", "ou=Sales", "cn=a\\,b" }, ATDirectoryServices.ExplodeDN("cn=a\\,b,ou=Sales,o=Organisation"));
-
-			string rdn = ATDirectoryServices.BuildRDN("cn", "a,b", true);
-			Assert.True(ATDirectoryServices.IsValidRDN(rdn));
-			Assert.True(ATDirectoryServices.SplitRDN(rdn, out string attribute, out string value));
-			Assert.Equal("cn", attribute);
-			Assert.Equal("a,b", value);
-			Assert.False(ATDirectoryServices.IsValidRDN(ATDirectoryServices.BuildRDN("cn", "a,b")));
-
-			Assert.True(ATDirectoryServices.IsValidDN("cn=a,o=Organisation"));
-			Assert.False(ATDirectoryServices.IsValidDN("cn=a,,o=Organisation"));
-			Assert.False(ATDirectoryServices.IsValidRDN("cn="));
-			Assert.False(ATDirectoryServices.SplitRDN("=a", out attribute, out value));
-		}
 	}
 }

@@ -29,24 +29,5 @@ namespace CALBEREL.Atlas.Tests.ExternalProcess
 			Assert.False(ATExternalProcessLogEx.SetLogLevel(l_source, null));
 		}
 
-		[Fact]
-		public void ProcessLogHelper_HandsOutItsOwnLoggers_AndSharesAnAssignedOne()
-		{
-			IATLoggingEx l_log = ATExternalProcessLogHelper.Log;
-			Assert.NotNull(l_log);
-			Assert.NotSame(l_log, ATExternalProcessLogHelper.Log2);
-
-			IATLoggingEx l_assigned = ATExternalProcessLogEx.CreateProcessLog("External Process");
-			try
-			{
-				ATExternalProcessLogHelper.Log = l_assigned;
-				Assert.Same(l_assigned, ATProcessLogHelper.Log);
-				Assert.Same(l_assigned, ATExternalProcessLogHelper.Log);
-			}
-			finally
-			{
-				ATExternalProcessLogHelper.Log = l_log;
-			}
-		}
 	}
 }

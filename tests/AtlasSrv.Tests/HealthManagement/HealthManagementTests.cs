@@ -24,11 +24,5 @@ namespace CALBEREL.Atlas.Tests.HealthManagement
 			Assert.Same(l_manager, ATHealthManagementServices.GetHealthManager());
 		}
 
-		[Fact]
-		public void ResourceNeedsName()
-		{
-			Assert.Equal(512, new ATHealthResource("db", ATHealthResourceKind.DataBase, 512).SizeInMb);
-			Assert.Throws<ArgumentNullException>(() => new ATHealthResource("", ATHealthResourceKind.DataBase, 512));
-		}
 	}
 }

@@ -50,7 +50,7 @@ namespace CALBEREL.Atlas.Tests.Log
 				EventLogEntry[] l_entries = new EventLog("Application").Entries.Cast<EventLogEntry>().ToArray();
 				EventLogEntry l_entry = l_entries.Single(a_entry => a_entry.Message.Contains("Disk full"));
 				Assert.Equal(EventLogEntryType.Error, l_entry.EntryType);
-				Assert.Equal("XPhone Connect Server / Demo", l_entry.Source);
+				Assert.Equal(ATLogEventHandlerWinEvent.DefaultWinEventSource + " / Demo", l_entry.Source);
 				foreach (string l_line in new[] { "Module: Demo", "Category: Trace", "Source: Prog.cs:30", "LogLevel: " + ATLogLevel.Error, "EventType: " + ATLogEventType.Error })
 					Assert.Contains(l_line, l_entry.Message);
 				Assert.Single(l_entries, a_entry => a_entry.Message.Contains("Message part 1 of 2") && a_entry.Message.Contains(new string('x', 30000)));

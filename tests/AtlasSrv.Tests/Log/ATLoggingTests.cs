@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Diagnostics;
 using System.Linq;
 
 using CALBEREL.Atlas.Log;
@@ -39,26 +40,27 @@ namespace CALBEREL.Atlas.Tests.Log
 		}
 
 		[Fact]
-		public void LoggerWritesThroughConfiguredFileHandler()
+		public void LoggersWriteThroughTheirCategoryHandler()
 		{
-			string l_folder = LogTestFiles.NewFolder();
-			TestHost.Start(FileHandlerConfig(l_folder));
-			ATLogManager.Enabled = true;
-			ATLogManager.Active = false;
+			Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + LogTestFiles.NewFolder());
+			try
+			{
+				StartManager();
 
-			ATLoggingEx l_log = new ATLoggingEx("Demo", "Trace");
-			l_log.LOG_DEBUGHIGH("Prog.cs:9", "Below the level");
-			l_log.LOG_ERROR(ATLogEventType.ERROR, "Prog.cs:10", "Hello {0}", 42);
-			// ATLogging sets the file handler's folder and file to its own module, in the Log
-			// folder the installer creates.
-			string l_moduleFolder = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log");
-			System.IO.Directory.CreateDirectory(l_moduleFolder);
-			new ATLogging("Demo", "Trace", "AtlasSrv").LOG_INFO("Prog.cs:11", "ids_DemoText", 7);
+				ATLoggingEx l_log = new ATLoggingEx("Demo", "Trace");
+				l_log.LOG_DEBUGHIGH("Prog.cs:9", "Below the level");
+				l_log.LOG_ERROR(ATLogEventType.ERROR, "Prog.cs:10", "Hello {0}", 42);
+				new ATLogging("Demo", "Trace", "AtlasSrv").LOG_ERROR("Prog.cs:11", "ids_DemoText", 7);
 
-			string l_text = LogTestFiles.WaitFor(l_folder, "demo-*.log", "Hello 42");
-			Assert.Contains("ERR-L2 Demo Prog.cs:10 Hello 42", l_text);
-			Assert.DoesNotContain("Below the level", l_text);
-			Assert.Contains("INF-L4 Demo Prog.cs:11 ids_DemoText 7", LogTestFiles.WaitFor(l_moduleFolder, "Demo-*.log", "ids_DemoText 7"));
+				string[] l_messages = new EventLog("Application").Entries.Cast<EventLogEntry>().Select(a_entry => a_entry.Message).ToArray();
+				Assert.Contains(l_messages, a_message => a_message.Contains("Hello 42") && a_message.Contains("Module: Demo") && a_message.Contains("Source: Prog.cs:10"));
+				Assert.Contains(l_messages, a_message => a_message.Contains("ids_DemoText 7") && a_message.Contains("Category: Trace"));
+				Assert.DoesNotContain(l_messages, a_message => a_message.Contains("Below the level"));
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", null);
+			}
 		}
 
 		[Fact]

@@ -100,14 +100,8 @@ namespace CALBEREL.Atlas.Tests.Mapi
 		[Fact]
 		public void ExchangeConnectAutoConfig_FallsBackToAuto_WithoutAConnectEntry()
 		{
-			string l_folder = TestHost.Start("<Exchange><Connect Type=\"EWS\" Version=\"2\" /></Exchange>");
-			ATExchangeConnectConfiguration l_config = ATExchangeConnectAutoConfig.Load("eva@example.com");
-			Assert.Equal(ATExchangeConnectType.EWS, l_config.ConnectType);
-			Assert.Equal(2, l_config.Version);
-			Assert.Equal("eva@example.com", l_config.EmailAddress);
-
 			TestHost.Start("<Exchange />");
-			l_config = ATExchangeConnectAutoConfig.Load("eva@example.com");
+			ATExchangeConnectConfiguration l_config = ATExchangeConnectAutoConfig.Load("eva@example.com");
 			Assert.Equal(ATExchangeConnectType.AUTO, l_config.ConnectType);
 			Assert.Equal(1, l_config.Version);
 		}

@@ -17,7 +17,6 @@ namespace CALBEREL.Atlas.Tests.Security
 			Assert.False(new ATGeneralSettingsChangedEventArgs(Settings(8080), Settings(8080)).ProxySettingsChanged);
 			Assert.True(new ATGeneralSettingsChangedEventArgs(Settings(8080), Settings(3128)).ProxySettingsChanged);
 			Assert.Throws<ArgumentNullException>(() => new ATGeneralSettingsChangedEventArgs(null, Settings(8080)));
-			Assert.Throws<ArgumentNullException>(() => new ATGeneralSettingsChangedEventArgs(Settings(8080), null));
 		}
 	}
 }

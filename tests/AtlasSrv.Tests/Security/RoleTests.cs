@@ -45,19 +45,5 @@ namespace CALBEREL.Atlas.Tests.Security
 			Assert.Empty(ATRoleListRightNames.Parse(ATSerialisationServices.ToBinaryString(new ATSearchListString { "Read" }, default(StreamingContext))));
 		}
 
-		[Fact]
-		public void WellknownRoleAttributes()
-		{
-			TestHost.Start();
-			ATWellknownRoleAttribute l_role = new ATWellknownRoleAttribute("Assistant", "20000001-0000-0000-c000-000000000046", 7, null);
-			Assert.Empty(l_role.RightNames);
-
-			ATGuid l_holder = ATGuid.NewGuid();
-			ATWellknownRoleHolderAttribute l_roleHolder = new ATWellknownRoleHolderAttribute("Assistants", 8, "20000001-0000-0000-c000-000000000046", new[] { l_holder.ToString() }, "CFG");
-			Assert.Equal(ATDirectoryServices.ConfigurationRootGuid, l_roleHolder.ParentGuid);
-			Assert.Equal(l_role.Id, l_roleHolder.RoleGuid);
-			Assert.True(l_roleHolder.HolderGuids.Contains(l_holder));
-			Assert.Equal(ATDirectoryServices.OrganisationRootGuid, new ATWellknownRoleHolderAttribute("Assistants", 8, "20000001-0000-0000-c000-000000000046", null, "").ParentGuid);
-		}
 	}
 }

@@ -1,6 +1,8 @@
 using System;
-using System.IO;
+using System.Diagnostics;
+using System.Linq;
 
+using CALBEREL.Atlas.License;
 using CALBEREL.Atlas.Log;
 using CALBEREL.Atlas.Security;
 using CALBEREL.Atlas.Tests.Log;
@@ -8,27 +10,36 @@ using Xunit;
 
 namespace CALBEREL.Atlas.Tests.Security
 {
+	/// <summary>
+	/// The library's own log categories while the log manager runs, as the example starts it.
+	/// </summary>
 	public class SecurityLogServicesTests
 	{
 		[Fact]
-		public void SecurityLogReachesTheConfiguredHandler()
+		public void LibraryEntriesReachTheirCategoryHandler()
 		{
-			string l_folder = LogTestFiles.NewFolder();
-			TestHost.Start("<LogEventHandlerDefault enabled=\"true\" level=\"debug\" eventhandler=\"ATLogEventHandlerFile\">"
-				+ "<parameter name=\"Verzeichnis\" value=\"" + l_folder + "\"/><parameter name=\"LogDatei\" value=\"security\"/></LogEventHandlerDefault>");
-			ATLogManager.Enabled = true;
-			ATLogManager.Active = false;
+			Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + LogTestFiles.NewFolder());
+			try
+			{
+				TestHost.Start();
+				ATLogManager.Enabled = true;
+				ATLogManager.Active = true;
+				foreach (string l_category in new[] { "Security", "License", "Common", "Data", "Connection", "EfDataModel", "CategoryRegistry" })
+					Assert.NotNull(ATLogManager.Instance.GetLogCategory("Atlas", "Atlas.LogCategory." + l_category));
 
-			string l_text = "ids_SecurityTest " + Guid.NewGuid().ToString("N");
-			SecurityLogServices.LOG_ERROR("Sec.cs:1", l_text);
-			SecurityLogServices.LOG_WARNING("Sec.cs:2", l_text, 2);
+				string l_text = "ids_SecurityTest " + Guid.NewGuid().ToString("N");
+				SecurityLogServices.LOG_ERROR("Sec.cs:1", l_text);
+				Assert.Throws<ATLicenseException>(() => ATLicenseServices.CreateFeatureClient(new ATLicenseFeatureRequest(new ATFeature("Feature"), l_text)));
 
-			// The handler writes the module "Atlas" to the file "System" in the Log folder of the program.
-			string l_moduleFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log");
-			System.IO.Directory.CreateDirectory(l_moduleFolder);
-			string l_log = LogTestFiles.WaitFor(l_moduleFolder, "System-*.log", "Sec.cs:2 " + l_text + " 2");
-			Assert.Contains("Sec.cs:1 " + l_text, l_log);
-			Assert.Contains("Sec.cs:2 " + l_text + " 2", l_log);
+				EventLogEntry[] l_entries = new EventLog("Application").Entries.Cast<EventLogEntry>().ToArray();
+				Assert.Contains(l_entries, a_entry => a_entry.Message.Contains("Category: Atlas.LogCategory.Security") && a_entry.Message.Contains("Source: Sec.cs:1") && a_entry.Message.Contains(l_text));
+				Assert.Contains(l_entries, a_entry => a_entry.Message.Contains("Category: Atlas.LogCategory.License") && a_entry.Message.Contains(l_text));
+			}
+			finally
+			{
+				ATLogManager.Active = false;
+				Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", null);
+			}
 		}
 	}
 }
