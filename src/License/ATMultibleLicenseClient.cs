@@ -170,7 +170,10 @@ namespace CALBEREL.Atlas.License
 				// Each new seat is requested with its own fresh UsedBy value, so each request
 				// names a different user. The caller's value is restored after the loop.
 				m_request.UsedBy = ATGuid.NewGuid().ToString();
-				newClients.Add(ATLicenseServices.CreateSingleLicenseClient(m_request));
+				ATSingleLicenseClient l_seat = ATLicenseServices.CreateSingleLicenseClient(m_request);
+				// The parent polls its seats, so a seat leaves the poll cycle before it joins the collection.
+				l_seat.UsePollCycleService = false;
+				newClients.Add(l_seat);
 			}
 			m_request.UsedBy = Backup_UsedBy;
 			return newClients;

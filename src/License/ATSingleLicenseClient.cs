@@ -545,6 +545,8 @@ namespace CALBEREL.Atlas.License
 								m_license = licenseClient.License;
 								m_guid = licenseClient.Guid;
 							}
+							// Only this client renews; the dropped replacement leaves the poll cycle.
+							licenseClient.UsePollCycleService = false;
 						}
 						if (m_state == enumLicenseState.VALID_LICENSE)
 						{

@@ -70,9 +70,12 @@ namespace CALBEREL.Atlas.Host
 			set { throw new NotSupportedException(); }
 		}
 
+		/// <summary>
+		/// The stand-in keeps no client controls, so the current call has none: null.
+		/// </summary>
 		public IATConnectionClientControl GetCurrentClientControl()
 		{
-			throw new NotSupportedException();
+			return null;
 		}
 
 		public IATConnectionClientControl GetClientControl(string a_sessionId)

@@ -98,6 +98,17 @@ namespace CALBEREL.Atlas.Host
 			return l_user == null ? null : l_user.DisplayName;
 		}
 
+		/// <summary>
+		/// True for a known user; the stand-in assigns its users to no branch (the empty guid) and
+		/// keeps no licence timestamp (null).
+		/// </summary>
+		public bool UserExists(ATGuid a_userGuid, out ATGuid a_branchGuid, out string a_licenseTimestamp, ATUserIncludeFlag a_userIncludeFlag)
+		{
+			a_branchGuid = ATGuid.Empty;
+			a_licenseTimestamp = null;
+			return GetUser(a_userGuid) != null;
+		}
+
 		#endregion
 
 		#region IATAdministratorManager members called by the jobs

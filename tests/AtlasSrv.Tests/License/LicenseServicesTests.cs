@@ -42,10 +42,10 @@ namespace CALBEREL.Atlas.Tests.License
 		{
 			AtlasHostLicenseServer server = Start();
 			string owner = ATGuid.NewGuid().ToString();
-			string polled = "CreateSingleLicenseClient " + Request(ATGuid.Empty.ToString());
-			int polledBefore = Asked(server, polled);
+			string l_user = ATGuid.NewGuid().ToString();
+			string polled = "CreateSingleLicenseClient " + Request(l_user);
 
-			ATSingleLicenseClient client = ATLicenseServices.CreateSingleLicenseClient(Request("u"));
+			ATSingleLicenseClient client = ATLicenseServices.CreateSingleLicenseClient(Request(l_user));
 			ATSingleLicenseClient temp = ATLicenseServices.CreateSingleLicenseClientTemp(Request(owner));
 
 			Assert.Equal(LicenseState.NO_MORE_LICENSE, client.LicenseState);
@@ -53,10 +53,11 @@ namespace CALBEREL.Atlas.Tests.License
 			Assert.False(client.IsDemo);
 			Assert.Equal(TimeSpan.FromMinutes(5), client.PollCycleInterval);
 			Assert.Equal(LicenseState.NO_MORE_LICENSE, temp.LicenseState);
-			Assert.Equal(1, Asked(server, "CreateSingleLicenseClient " + Request("u")));
-			// The poll cycle asks again for the client with an interval, never for the temporary one.
-			Assert.True(SpinWait.SpinUntil(() => Asked(server, polled) > polledBefore, 5000));
+			// Asked at the start, then by the poll cycle at the client's first tick and not again within
+			// its interval; never for the temporary one.
+			Assert.True(SpinWait.SpinUntil(() => Asked(server, polled) > 1, 5000));
 			Thread.Sleep(1500);
+			Assert.Equal(2, Asked(server, polled));
 			Assert.Equal(1, Asked(server, "CreateSingleLicenseClient " + Request(owner)));
 			Assert.Equal(LicenseState.NO_MORE_LICENSE, client.LicenseState);
 			GC.KeepAlive(client);
@@ -88,10 +89,16 @@ namespace CALBEREL.Atlas.Tests.License
 			ATMultibleLicenseClient client = ATLicenseServices.CreateMultipleLicenseClient(Request(ATGuid.NewGuid().ToString()));
 			Assert.Equal(ATMultibleLicenseClient.enumLicenseState.NO_MORE_LICENSE, client.LicenseState);
 
+			// The parent polls only when called here, so the seats must not ask on the ticks between.
+			client.UsePollCycleService = false;
 			client.UpdateLicenseCount(3);
 			Assert.Equal(3, client.LicenseCount);
 			Assert.Equal(0, client.ValidLicensesCount);
 			Assert.Equal(ATMultibleLicenseClient.enumLicenseState.NO_MORE_LICENSE, client.LicenseState);
+			Thread.Sleep(1500);
+			client.PollCycleTimerEvent();
+			foreach (ATSingleLicenseClient l_seat in client.Licenses)
+				Assert.Equal(2, server.Requests.Count(a_asked => a_asked.Contains("UsedBy: '" + l_seat.LicenseOwnerGuid + "'")));
 
 			int reset = Asked(server, "ResetLicenseLeaseTime");
 			client.UpdateLicenseCount(1);
@@ -118,14 +125,17 @@ namespace CALBEREL.Atlas.Tests.License
 		[Fact]
 		public void QueriesAndAdministrationGetTheRefusal()
 		{
-			Start();
+			AtlasHostLicenseServer server = Start();
 			// The configuration is fetched and kept apart from the server, once per process.
 			AtlasHostLicenseServer configuration = (AtlasHostLicenseServer)ATLicenseServices.GetLicenseConfiguration();
 			ATFeature feature = new ATFeature("Feature");
+			ATGuid l_user = ATGuid.NewGuid();
+			ATGuid l_lease = ATGuid.NewGuid();
+			AtlasHostUserManager.AddUser(l_user, "Ann", "de");
 
 			Assert.False(ATLicenseServices.IsLicenseInstalled(5));
 			Assert.False(ATLicenseServices.RenewLicense(ATGuid.NewGuid()));
-			Assert.False(ATLicenseServices.HasUserFeature(ATGuid.NewGuid(), feature));
+			Assert.False(ATLicenseServices.HasUserFeature(l_user, feature));
 			Assert.Null(ATLicenseServices.GetInstalledLicenseFileDate());
 			Assert.Null(ATLicenseServices.GetProductInfo(5, 1, 10));
 			Assert.Empty(ATLicenseServices.GetProductLicensesInfoList());
@@ -136,11 +146,16 @@ namespace CALBEREL.Atlas.Tests.License
 			Assert.Throws<ATLicenseException>(() => ATLicenseServices.CreateFeatureClient(new ATLicenseFeatureRequest(feature, "u")));
 			// A null request must not hide the server's refusal behind a NullReferenceException.
 			Assert.Throws<ATLicenseException>(() => ATLicenseServices.CreateFeatureClient(null));
-			ATLicenseServices.ResetLicenseLeaseTime(ATGuid.NewGuid());
+			ATLicenseServices.ResetLicenseLeaseTime(l_lease);
 			ATLicenseServices.ReleaseAllExpiredLeasedLicenses();
 			ATLicenseServices.RemoveLicensePackage();
 			Assert.Equal(1, Asked(configuration, "CheckLicensePackage atlas.lic"));
 			Assert.Equal(1, Asked(configuration, "AddLicensePackage atlas.lic"));
+			// The user stand-in assigns its users to no branch.
+			Assert.Equal(1, Asked(server, "GetFeatures " + ATGuid.Empty + " " + l_user));
+			Assert.Equal(1, Asked(server, "ResetLicenseLeaseTime " + l_lease));
+			Assert.Equal(1, Asked(server, "ReleaseAllExpiredLeasedLicenses"));
+			Assert.Equal(1, Asked(configuration, "RemoveLicensePackage"));
 		}
 
 		[Fact]
