@@ -1,7 +1,7 @@
 // Stand-in of the Atlas server's role manager module, served as ATLoaderServices.ObjectNameRoleManager.
-// It keeps the role holders that the directory classes report (insert, delete) in
-// memory. Like the real module it only accepts new role holders while the server runs. Members
-// that no job calls throw NotSupportedException.
+// It keeps the role holders that the directory classes report (insert, delete, move, rename) in
+// memory, with their parent containers and RDNs. Like the real module it only accepts new role
+// holders while the server runs. Members that no job calls throw NotSupportedException.
 // It is also the role-holder service (IATSecRoleHolder) that the security manager asks for the
 // container hierarchies (read from the directory) and the role holders of a container and right
 // (set by the caller through SetRoleHolderGuids), and FireOnEmptyCache raises EventOnEmptyCache.
@@ -23,6 +23,7 @@ namespace CALBEREL.Atlas.Host
 	{
 		private static readonly object m_lock = new object();
 		private static readonly Dictionary<ATGuid, ATGuid> m_roleHolderParents = new Dictionary<ATGuid, ATGuid>();
+		private static readonly Dictionary<ATGuid, string> m_roleHolderRdns = new Dictionary<ATGuid, string>();
 		private static readonly Dictionary<string, ATGuid[]> m_roleHolderGuids = new Dictionary<string, ATGuid[]>();
 		private static ATDelegateOnEmptyCache m_eventOnEmptyCache;
 
@@ -44,6 +45,15 @@ namespace CALBEREL.Atlas.Host
 				return m_roleHolderParents[a_guid];
 		}
 
+		/// <summary>
+		/// RDN of the role holder a_guid as last reported.
+		/// </summary>
+		public string GetRoleHolderRdn(ATGuid a_guid)
+		{
+			lock (m_lock)
+				return m_roleHolderRdns[a_guid];
+		}
+
 		#region IATDirectoryRoleHolderEvents Members
 
 		/// <summary>
@@ -59,6 +69,7 @@ namespace CALBEREL.Atlas.Host
 			lock (m_lock)
 			{
 				m_roleHolderParents[a_guid] = obj.ParentObjectGuid;
+				m_roleHolderRdns[a_guid] = obj.RDN;
 			}
 			ATDirectoryProperty modifyTimeStamp = obj.Properties[ATDirectoryClass.PropertyNameModifyTimeStamp];
 			a_modifyTS = DateTime.Parse(modifyTimeStamp.Values[0], System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AssumeUniversal | System.Globalization.DateTimeStyles.AdjustToUniversal);
@@ -70,17 +81,34 @@ namespace CALBEREL.Atlas.Host
 			lock (m_lock)
 			{
 				m_roleHolderParents.Remove(a_guid);
+				m_roleHolderRdns.Remove(a_guid);
 			}
 		}
 
+		/// <summary>
+		/// Records the new parent container of the role holder a_guid.
+		/// </summary>
 		public void DoMove(ATGuid a_guid, ATGuid a_newParentGuid)
 		{
-			throw new NotSupportedException();
+			lock (m_lock)
+			{
+				if (m_roleHolderParents.ContainsKey(a_guid))
+					m_roleHolderParents[a_guid] = a_newParentGuid;
+			}
 		}
 
+		/// <summary>
+		/// Records the new RDN of the role holder a_guid as the directory now holds it (a_newRDN
+		/// is the whole RDN after Rename, only its value after RenameRdnValue).
+		/// </summary>
 		public void DoRename(ATGuid a_guid, string a_newRDN)
 		{
-			throw new NotSupportedException();
+			string l_rdn = ATDirectoryServices.ReadObject(a_guid, null).RDN;
+			lock (m_lock)
+			{
+				if (m_roleHolderRdns.ContainsKey(a_guid))
+					m_roleHolderRdns[a_guid] = l_rdn;
+			}
 		}
 
 		#endregion

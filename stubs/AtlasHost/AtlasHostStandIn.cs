@@ -3,10 +3,12 @@
 // and parameter types declared by the stand-in class. Members that the stand-in does not declare
 // throw NotSupportedException, as in every stand-in of this host.
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
+using System.Runtime.Serialization.Formatters.Binary;
 
 namespace CALBEREL.Atlas.Host
 {
@@ -21,6 +23,21 @@ namespace CALBEREL.Atlas.Host
 		protected AtlasHostStandIn(Type a_interfaceType)
 			: base(a_interfaceType)
 		{
+		}
+
+		/// <summary>
+		/// A copy of a_object, as a server module hands its objects across the remoting boundary:
+		/// what it keeps and what the caller holds stay apart.
+		/// </summary>
+		protected static T Copy<T>(T a_object)
+		{
+			using (MemoryStream l_stream = new MemoryStream())
+			{
+				BinaryFormatter l_formatter = new BinaryFormatter();
+				l_formatter.Serialize(l_stream, a_object);
+				l_stream.Position = 0;
+				return (T)l_formatter.Deserialize(l_stream);
+			}
 		}
 
 		/// <summary>

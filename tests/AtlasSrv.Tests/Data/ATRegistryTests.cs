@@ -1,9 +1,15 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 
 using CALBEREL.Atlas.Data;
+using CALBEREL.Atlas.Loader;
 using CALBEREL.Atlas.Registry;
+using CALBEREL.Atlas.Template;
 using Xunit;
 
 namespace CALBEREL.Atlas.Tests.Data
@@ -36,6 +42,45 @@ namespace CALBEREL.Atlas.Tests.Data
 
 		[ATRegistryUnit("Started", ATRegistryDepartments.Department.LocalMachine)]
 		public DateTime m_started;
+	}
+
+	/// <summary>
+	/// The demo settings on a store that answers from memory: the unit Text holds "stored", the
+	/// path holds the unit m_unit, and the store counts the deletes it is asked for.
+	/// </summary>
+	public class StoredDemoSettings : DemoRegistrySettings, IATRegistryDataAccess
+	{
+		public string m_unit = "Text";
+		public int m_deletes;
+
+		public StoredDemoSettings()
+		{
+			m_registryDataAccess = this;
+		}
+
+		public Hashtable ReadRegistry(ATRegistrySetValue a_regSet, bool a_recursiv)
+		{
+			ATRegistrySetValue l_stored = new ATRegistrySetValue(ATGuid.NewGuid(), a_regSet.Path, a_regSet.Name);
+			l_stored.SetUnitValue("Text", new[] { "stored" }, ATRegistryDepartments.Department.CurrentUser);
+			return new Hashtable { { l_stored.ObjectGuid, l_stored } };
+		}
+
+		public ArrayList GetUnitsByPath(ATRegistrySetValue a_regSetValue)
+		{
+			return new ArrayList { new ATRegistrySetListEntry(ATGuid.NewGuid(), a_regSetValue.Path + "/" + m_unit, "Demo", "") };
+		}
+
+		public void DeleteRegistry(ATRegistrySetValue a_regSet)
+		{
+			m_deletes++;
+		}
+
+		public void CreateTables() => throw new NotSupportedException();
+		public ArrayList GetAllInstances(string a_path, ATGuid a_CurrentUserGuid, ATGuid a_ComputerGuid) => throw new NotSupportedException();
+		public void WriteRegistry(ATRegistrySetValue a_regSet) => throw new NotSupportedException();
+		public bool IsValidRegistryRootPath(string a_path) => throw new NotSupportedException();
+		public SqlDataReader GetAllUserGUIDs() => throw new NotSupportedException();
+		public void DeleteUsers(List<string> a_userGuids) => throw new NotSupportedException();
 	}
 
 	/// <summary>
@@ -113,6 +158,30 @@ namespace CALBEREL.Atlas.Tests.Data
 
 			Assert.Throws<ATDataDatabaseConnectionException>(() => settings.Read());
 			Assert.Throws<ATRegistryException>(() => settings.Write());
+		}
+
+		[Fact]
+		public void TemplatesListPresetAndKeepTheirUnits()
+		{
+			IATTemplateManager l_templates = (IATTemplateManager)ATLoaderServices.GetObject(ATLoaderServices.ModuleIdAtlas, ATLoaderServices.ObjectNameTemplateManager);
+			l_templates.TemplateCreate(new ATTemplate(ATGuid.EmptyGuid(), new ATTemplateUnitCollection { new ATTemplateUnit("Registry/Demo/Text", "preset", true, 1) }) { Name = "Preset", Category = "Demo.Preset" });
+
+			ATRegistrySetListEntry l_entry = Assert.Single(new DemoRegistrySettings().GetAllInstances(ATGuid.EmptyGuid(), "Demo.Preset").Cast<ATRegistrySetListEntry>());
+			Assert.Equal("Registry/Demo", l_entry.Path);
+			Assert.Equal("Preset", l_entry.Name);
+
+			// a read-only template value wins over the stored one
+			StoredDemoSettings l_settings = new StoredDemoSettings();
+			l_settings.Read(ATGuid.EmptyGuid(), "Demo.Preset");
+			Assert.Equal("preset", l_settings.m_text);
+			Assert.True(l_settings.IsUnitReadOnly("Text"));
+
+			// the set is not deleted while a template defines one of its stored units
+			l_settings.Delete();
+			Assert.Equal(0, l_settings.m_deletes);
+			l_settings.m_unit = "Count";
+			l_settings.Delete();
+			Assert.Equal(1, l_settings.m_deletes);
 		}
 	}
 

@@ -167,6 +167,23 @@ namespace CALBEREL.Atlas.Tests.Directory
 		}
 
 		[Fact]
+		public void MoveAndRenameTellTheRoleManager()
+		{
+			ATGuid parent = ATDirectoryServicesTests.NewContainer();
+			ATGuid other = ATDirectoryServicesTests.NewContainer();
+			DemoConfigClass config = new DemoConfigClass();
+			config.Insert("cn=mover", parent);
+			AtlasHostRoleManager roleManager = (AtlasHostRoleManager) AtlasHostServer.ClassFactory[ATLoaderServices.ObjectNameRoleManager];
+
+			config.Move(other);
+			Assert.Equal(other, roleManager.GetRoleHolderParent(config.ObjectGuid));
+			config.Rename("cn=moved");
+			Assert.Equal("cn=moved", roleManager.GetRoleHolderRdn(config.ObjectGuid));
+			config.RenameRdnValue("renamed");
+			Assert.Equal("cn=renamed", roleManager.GetRoleHolderRdn(config.ObjectGuid));
+		}
+
+		[Fact]
 		public void RefusedRoleHolderIsDeletedAgain()
 		{
 			ATGuid parent = ATDirectoryServicesTests.NewContainer();

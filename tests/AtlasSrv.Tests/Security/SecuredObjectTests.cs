@@ -155,6 +155,22 @@ namespace CALBEREL.Atlas.Tests.Security
 		}
 
 		[Fact]
+		public void AContactGetsWhatTheOwnersRelationshipGrants()
+		{
+			TestHost.Start();
+			AtlasHostRoleManager l_roleHolder = (AtlasHostRoleManager)ATLoaderServices.GetObject(ATLoaderServices.ModuleIdAtlas, ATLoaderServices.ObjectNameRoleManager);
+			ATGuid l_owner = NewUser();
+			ATGuid l_contact = NewUser();
+			ATGuid l_coworkers = ATGuid.NewGuid();
+			AtlasHostUserManager.AddRelationship(l_owner, l_contact, l_coworkers);
+			l_roleHolder.SetRoleHolderGuids(l_coworkers, "Read", l_contact);
+			Doc l_doc = new Doc { Owner = l_owner };
+
+			Assert.True(HasAccessAs(l_contact, l_doc, "Read"));
+			Assert.False(HasAccessAs(NewUser(), l_doc, "Read"));
+		}
+
+		[Fact]
 		public void AccessListStringForm()
 		{
 			ATGuid l_owner = ATGuid.NewGuid();

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 
+using CALBEREL.Atlas.Container;
 using CALBEREL.Atlas.Host;
 using CALBEREL.Atlas.ScheduleCollection.Public;
 using CALBEREL.Atlas.TeamDesk.CallCenter;
@@ -95,6 +96,23 @@ namespace CALBEREL.Atlas.Tests.TeamDesk
 			l_container.AddUser(l_user);
 			Assert.Single(l_container.Users);
 			Assert.False(l_user.IsCallCenterUser);
+		}
+
+		[Fact]
+		public void AConfigGroupWithoutRoleIsNamedByItsPath()
+		{
+			TestHost.Start();
+			ATConfigGroup l_default = ATConfigGroup.CreateInstance(ATGuid.NewGuid(), ATGuid.NewGuid(), DateTime.UtcNow);
+			ATConfigGroup l_sales = ATConfigGroup.CreateInstance(ATGuid.NewGuid(), ATGuid.NewGuid(), DateTime.UtcNow);
+			l_sales.ConfigGroupDefault = l_default;
+			AtlasHostUserManager.AddConfigGroup(l_default, "Head office");
+			AtlasHostUserManager.AddConfigGroup(l_sales, "Head office/Sales");
+			CCConfigurationContainer l_container = new CCConfigurationContainer(Guid.NewGuid()) { Name = "Support" };
+
+			Exception l_refused = Assert.Throws<Exception>(() => l_container.AddUser(new CCConfigurationUser(l_sales.ObjectGuid) { CanBeAssignedAgentRole = false }));
+			Assert.EndsWith("ConfigGroup Head office/Sales", l_refused.Message);
+			l_refused = Assert.Throws<Exception>(() => l_container.AddUser(new CCConfigurationUser(l_default.ObjectGuid) { CanBeAssignedAgentRole = false }));
+			Assert.EndsWith("Branch Head office", l_refused.Message);
 		}
 
 		[Fact]
