@@ -292,11 +292,11 @@ namespace CALBEREL.Atlas
 		}
 
 		/// <summary>
-		/// The port given in the address; 0 if none was given.
+		/// The port given in the address; the scheme's <see cref="DefaultPort"/> if none was given.
 		/// </summary>
 		public int Port
 		{
-			get { return m_port; }
+			get { return m_port != 0 ? m_port : DefaultPort; }
 		}
 
 		/// <summary>

@@ -217,7 +217,7 @@ namespace CALBEREL.Atlas.Directory
                     ind = 0;
                     foreach (object arrayObject in arrayObj)
                     {
-                        values[ind] = arrayObject.ToString();
+                        values[ind] = arrayObject is DateTime dateTime ? (dateTime.Kind == DateTimeKind.Local ? dateTime.ToUniversalTime() : dateTime).ToString("s", CultureInfo.InvariantCulture) : arrayObject.ToString();
                         ind++;
                     }
                     return values;

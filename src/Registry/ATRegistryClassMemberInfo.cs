@@ -250,7 +250,7 @@ namespace CALBEREL.Atlas.Registry
                     n = 0;
                     foreach (object o in aValues)
                     {
-                        aResult[n] = o.ToString();
+                        aResult[n] = o is System.DateTime dateTime ? dateTime.ToString("s", CultureInfo.InvariantCulture) : o.ToString();
                         n++;
                     }
                     return aResult;

@@ -189,7 +189,7 @@ namespace CALBEREL.Atlas.Settings
                         // Enum.Parse also accepts. Other types go through Convert.ChangeType,
                         // which uses the current culture.
                         property.SetValue(parent, property.PropertyType.IsEnum ? Enum.Parse(property.PropertyType, unit.Values[0]) :
-                                               (property.PropertyType.Equals(typeof(ATGuid)) ? ATGuid.Parse(unit.Values[0]) :
+                                               (property.PropertyType.Equals(typeof(ATGuid)) ? (String.IsNullOrEmpty(unit.Values[0]) ? null : ATGuid.Parse(unit.Values[0])) :
                                                Convert.ChangeType(unit.Values[0], property.PropertyType)));
                     }
                 }

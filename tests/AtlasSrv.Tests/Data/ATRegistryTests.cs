@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Specialized;
+using System.Globalization;
 using System.Reflection;
+using System.Threading;
 
 using CALBEREL.Atlas.Data;
 using CALBEREL.Atlas.Registry;
@@ -81,28 +83,38 @@ namespace CALBEREL.Atlas.Tests.Data
 				m_count = 7,
 				m_mode = DemoRegistrySettings.Mode.On,
 				m_numbers = new[] { 4, 5 },
-				m_times = new[] { new DateTime(2020, 1, 1) },
+				m_times = new[] { new DateTime(2023, 12, 31) },
 				m_names = new StringCollection { "n" },
 				m_started = new DateTime(2021, 2, 3, 4, 5, 6)
 			};
 			Type memberInfoType = typeof(ATRegistrySet).Assembly.GetType("CALBEREL.Atlas.Registry.ATRegistryClassMemberInfo");
 
-			foreach (FieldInfo field in typeof(DemoRegistrySettings).GetFields())
+			// written under de-DE, the units are read back in the invariant culture
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			try
 			{
-				ATRegistryUnitAttribute unit = (ATRegistryUnitAttribute)field.GetCustomAttribute(typeof(ATRegistryUnitAttribute));
-				object memberInfo = Activator.CreateInstance(memberInfoType, field, unit);
-				string[] values = (string[])memberInfoType.GetMethod("CreateValues").Invoke(memberInfo, new object[] { settings });
-				object value = memberInfoType.GetMethod("CreateObject").Invoke(memberInfo, new object[] { values });
+				foreach (FieldInfo field in typeof(DemoRegistrySettings).GetFields())
+				{
+					ATRegistryUnitAttribute unit = (ATRegistryUnitAttribute)field.GetCustomAttribute(typeof(ATRegistryUnitAttribute));
+					object memberInfo = Activator.CreateInstance(memberInfoType, field, unit);
+					string[] values = (string[])memberInfoType.GetMethod("CreateValues").Invoke(memberInfo, new object[] { settings });
+					object value = memberInfoType.GetMethod("CreateObject").Invoke(memberInfo, new object[] { values });
 
-				Assert.Equal(field.GetValue(settings), value);
-				if (field.Name == "m_mode")
-				{
-					Assert.Equal(new[] { "1" }, values);
+					Assert.Equal(field.GetValue(settings), value);
+					if (field.Name == "m_mode")
+					{
+						Assert.Equal(new[] { "1" }, values);
+					}
+					if (field.Name == "m_started")
+					{
+						Assert.Equal(new[] { "2021-02-03T04:05:06" }, values);
+					}
 				}
-				if (field.Name == "m_started")
-				{
-					Assert.Equal(new[] { "2021-02-03T04:05:06" }, values);
-				}
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = culture;
 			}
 		}
 

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Specialized;
+using System.Globalization;
+using System.Threading;
 
 using CALBEREL.Atlas.Directory;
 using CALBEREL.Atlas.Host;
@@ -32,6 +34,9 @@ namespace CALBEREL.Atlas.Tests.Directory
 
 		[ATDirectoryClassMember("demo_numbers")]
 		public int[] m_numbers = new int[0];
+
+		[ATDirectoryClassMember("demo_days")]
+		public DateTime[] m_days = new DateTime[0];
 	}
 
 	/// <summary>A config class with the right "Read", whose inserts the role manager is told of</summary>
@@ -66,7 +71,18 @@ namespace CALBEREL.Atlas.Tests.Directory
 			demo.m_when = new DateTime(2024, 5, 6, 7, 8, 9, DateTimeKind.Utc);
 			demo.m_kind = DemoKind.Large;
 			demo.m_numbers = new[] { 3, 4 };
-			demo.Insert("cn", "demo1", ATDirectoryServices.ConfigurationRootGuid);
+			demo.m_days = new[] { new DateTime(2023, 12, 31, 0, 0, 0, DateTimeKind.Utc) };
+			// the DateTime array is written in the same form under any culture
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				demo.Insert("cn", "demo1", ATDirectoryServices.ConfigurationRootGuid);
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = culture;
+			}
 
 			DemoDirectoryClass read = new DemoDirectoryClass();
 			read.Read(demo.ObjectGuid);
@@ -78,6 +94,7 @@ namespace CALBEREL.Atlas.Tests.Directory
 			Assert.Equal(DemoKind.Large, read.m_kind);
 			Assert.Equal("preset", ATDirectoryServices.ReadProperty(demo.ObjectGuid, "demo_text").Values[0]);
 			Assert.Equal(new[] { 3, 4 }, read.m_numbers);
+			Assert.Equal(demo.m_days, read.m_days);
 			Assert.Contains("calberelAtlasTestDemo", read.ObjectClass);
 			Assert.InRange(read.CreateTimeStamp, DateTime.UtcNow.AddMinutes(-1), DateTime.UtcNow.AddMinutes(1));
 		}

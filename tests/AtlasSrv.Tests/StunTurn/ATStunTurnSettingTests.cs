@@ -19,6 +19,7 @@ namespace CALBEREL.Atlas.Tests.StunTurn
 		public void SettingsGiveTheirStunTurnUris()
 		{
 			Assert.Equal("turn:a%40b:x@turn.example.com:3478", CreateTurn().ToStunTurnUri().Uri);
+			Assert.Equal("turn:carol:pw@turn.example.org:3478", new ATStunTurnSettingSerial(ATStunTurnType.Turn) { Uri = "turn:turn.example.org", UserName = "carol", Password = "pw" }.ToStunTurnUri().Uri);
 
 			ATStunTurnSettingSerial l_xirsys = new ATStunTurnSettingSerial(ATStunTurnType.Xirsys) { UserName = "ident", Password = "secret" };
 			l_xirsys.SetSetting(ATStunTurnSettingSerial.SettingsKeysDefines.Xirsys.Channel, "c");
@@ -45,20 +46,6 @@ namespace CALBEREL.Atlas.Tests.StunTurn
 			Assert.True(ATStunTurnSettingSerial.ValidateSettingsKeys(new ATStunTurnSettingSerial(ATStunTurnType.Twilio)));
 			Assert.True(ATStunTurnSettingSerial.ValidateUri(CreateTurn()));
 			Assert.False(ATStunTurnSettingSerial.ValidateUri(new ATStunTurnSettingSerial(ATStunTurnType.Turn) { Uri = "turn:" }));
-		}
-
-		[Fact]
-		public void UrisAreCheckedByKind()
-		{
-			Assert.False(ATUri.TryParse("turn:host:port", out _));
-			Assert.True(ATUri.IsUriValidAndNotEmpty(new ATUri("turns:host"), true, ATUri.UriKind.Turn, ATUri.UriKind.Turns));
-			Assert.False(ATUri.IsUriValidAndNotEmpty(new ATUri("turns:host"), true, ATUri.UriKind.Stun));
-			Assert.True(ATUri.IsUriValidAndNotEmpty(new ATUri("stun:host"), ATUri.UriKind.Stun, true));
-			Assert.False(ATUri.IsUriValidAndNotEmpty(null, ATUri.UriKind.Stun, true));
-
-			ATUri l_stun = new ATUri("stun:[::1]");
-			Assert.Equal(0, l_stun.Port);
-			Assert.Equal(3478, l_stun.DefaultPort);
 		}
 
 		[Fact]

@@ -1,9 +1,14 @@
 using System;
+using System.Net;
+using System.Net.Sockets;
+using System.ServiceModel;
 
+using CALBEREL.Atlas.Connection;
 using CALBEREL.Atlas.Host;
 using CALBEREL.Atlas.Loader;
 using CALBEREL.Atlas.Visualization;
 using CALBEREL.Atlas.Visualization.Wcf;
+using CALBEREL.Atlas.Visualization.Wcf.Contracts;
 using Xunit;
 
 namespace CALBEREL.Atlas.Tests.Visualization
@@ -111,12 +116,38 @@ namespace CALBEREL.Atlas.Tests.Visualization
 		}
 
 		[Fact]
+		public void ExecuteAction_OverWcf_ReturnsTheAuthorizationError()
+		{
+			Register(new Manager());
+			TcpListener l_probe = new TcpListener(IPAddress.Loopback, 0);
+			l_probe.Start();
+			Uri l_address = new Uri("http://127.0.0.1:" + ((IPEndPoint)l_probe.LocalEndpoint).Port + "/actions");
+			l_probe.Stop();
+			ServiceHost l_host = new ServiceHost(ATVisualActionManagerWcf.Instance, l_address);
+			l_host.Description.Behaviors.Find<ServiceBehaviorAttribute>().InstanceContextMode = InstanceContextMode.Single;
+			l_host.AddServiceEndpoint(typeof(IATVisualActionManagerContract), new BasicHttpBinding(), "").EndpointBehaviors.Add(new ATKnownTypesEndpointBehavior());
+			ChannelFactory<IATVisualActionManagerContract> l_factory = new ChannelFactory<IATVisualActionManagerContract>(new BasicHttpBinding(), new EndpointAddress(l_address));
+			l_factory.Endpoint.EndpointBehaviors.Add(new ATKnownTypesEndpointBehavior());
+			try
+			{
+				l_host.Open();
+				IATVisualActionResult l_result = l_factory.CreateChannel().ExecuteAction(ATLoaderServices.ModuleIdAtlas, ManagerName, "c", "o", "user", "Action.Update", new ATVisualParamObject());
+				Assert.Contains("ids_Log_ActionAuthorizationLevel_Inappropriate_Details", Assert.IsType<ATVisualActionResultError>(l_result).Error.ErrorMessage);
+			}
+			finally
+			{
+				l_factory.Abort();
+				l_host.Abort();
+			}
+		}
+
+		[Fact]
 		public void UnknownActionOrManager_Throws()
 		{
 			Manager l_manager = Register(new Manager((a_guid, a_name, a_flag) => true));
 
-			Assert.ThrowsAny<Exception>(() => l_manager.ExecuteAction("c", "o", "user", "Action.Unknown", null));
-			Assert.ThrowsAny<Exception>(() => ATVisualActionManagerWcf.Instance.ExecuteAction(ATLoaderServices.ModuleIdAtlas, "ActionManager.Missing", "c", "o", "user", "Action.Update", null));
+			Assert.Throws<Exception>(() => l_manager.ExecuteAction("c", "o", "user", "Action.Unknown", null));
+			Assert.Throws<Exception>(() => ATVisualActionManagerWcf.Instance.ExecuteAction(ATLoaderServices.ModuleIdAtlas, "ActionManager.Missing", "c", "o", "user", "Action.Update", null));
 			Assert.Null(l_manager.GetActionInfo("o", "user", null, "Action.Unknown"));
 		}
 	}
