@@ -88,6 +88,5 @@ namespace CALBEREL.Atlas.Tests.Directory
 			Assert.False(ATDirectoryServices.GetHumanReadableDN("no dn", ref s));
 			Assert.Equal("", s);
 		}
-
 	}
 }

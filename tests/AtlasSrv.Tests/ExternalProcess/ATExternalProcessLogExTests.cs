@@ -28,6 +28,5 @@ namespace CALBEREL.Atlas.Tests.ExternalProcess
 			Assert.False(ATExternalProcessLogEx.SetLogLevel(ExternalProcessLogging.Instance, l_source));
 			Assert.False(ATExternalProcessLogEx.SetLogLevel(l_source, null));
 		}
-
 	}
 }

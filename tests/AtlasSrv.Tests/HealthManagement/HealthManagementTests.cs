@@ -1,5 +1,3 @@
-using System;
-
 using CALBEREL.Atlas.HealthManagement;
 using CALBEREL.Atlas.Host;
 using CALBEREL.Atlas.Loader;
@@ -23,6 +21,5 @@ namespace CALBEREL.Atlas.Tests.HealthManagement
 			Assert.IsType<AtlasHostHealthManager>(l_manager);
 			Assert.Same(l_manager, ATHealthManagementServices.GetHealthManager());
 		}
-
 	}
 }

@@ -44,6 +44,5 @@ namespace CALBEREL.Atlas.Tests.Security
 			Assert.Equal(new[] { "Read", "Write" }, ATRoleListRightNames.Parse(l_text));
 			Assert.Empty(ATRoleListRightNames.Parse(ATSerialisationServices.ToBinaryString(new ATSearchListString { "Read" }, default(StreamingContext))));
 		}
-
 	}
 }
