@@ -3,6 +3,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.ServiceModel;
 using System.ServiceModel.Description;
+using System.Transactions;
 
 using CALBEREL.Atlas.Connection;
 using CALBEREL.Atlas.Net;
@@ -45,6 +46,8 @@ namespace CALBEREL.Atlas.Tests.Connection
 				ServiceEndpoint l_endpoint = l_host.AddServiceEndpoint(typeof(IEchoContract), new BasicHttpBinding(), "");
 				l_endpoint.EndpointBehaviors.Add(new ATCheckClientAddressEndpointBehavior());
 				l_host.Open();
+				// Mono's Open() leaves an ambient transaction on this thread, which later tests would inherit.
+				Transaction.Current = null;
 
 				ChannelFactory<IEchoContract> l_factory = new ChannelFactory<IEchoContract>(new BasicHttpBinding(), new EndpointAddress(l_address));
 				try

@@ -2,6 +2,7 @@ using System;
 using System.Net;
 using System.Net.Sockets;
 using System.ServiceModel;
+using System.Transactions;
 
 using CALBEREL.Atlas.Connection;
 using CALBEREL.Atlas.Host;
@@ -131,6 +132,8 @@ namespace CALBEREL.Atlas.Tests.Visualization
 			try
 			{
 				l_host.Open();
+				// Mono's Open() leaves an ambient transaction on this thread, which later tests would inherit.
+				Transaction.Current = null;
 				IATVisualActionResult l_result = l_factory.CreateChannel().ExecuteAction(ATLoaderServices.ModuleIdAtlas, ManagerName, "c", "o", "user", "Action.Update", new ATVisualParamObject());
 				Assert.Contains("ids_Log_ActionAuthorizationLevel_Inappropriate_Details", Assert.IsType<ATVisualActionResultError>(l_result).Error.ErrorMessage);
 			}
