@@ -195,9 +195,7 @@ namespace CALBEREL.Atlas.Container
                 return ATGuid.EmptyGuid();
             }
 
-            // The match is exact and case-sensitive. "Workstation" has no case here, so it returns
-            // an empty guid even though GuidWorkstation is cleared and copied with the other
-            // templates.
+            // The match is exact and case-sensitive.
             switch (aFunction)
             {
                 case "Announcement": { return GuidAnnouncement; }
@@ -213,6 +211,7 @@ namespace CALBEREL.Atlas.Container
                 case "Sms": { return GuidSms; }
                 case "Telephony": { return GuidTelephony; }
                 case "Voicemail": { return GuidVoicemail; }
+                case "Workstation": { return GuidWorkstation; }
                 case "Federation": { return GuidFederation; }
                 default: { return ATGuid.EmptyGuid(); }
             } // switch ( aFunction )

@@ -35,8 +35,11 @@ namespace CALBEREL.Atlas.Tests.Container
 			ATConfigGroup group = ATConfigGroup.CreateInstance(ATGuid.NewGuid(), ATGuid.NewGuid(), DateTime.UtcNow);
 			ATGuid fax = ATGuid.NewGuid();
 			group.GuidFax = fax;
+			ATGuid workstation = ATGuid.NewGuid();
+			group.GuidWorkstation = workstation;
 
 			Assert.Equal(fax, group.GetTemplateGuid("Fax"));
+			Assert.Equal(workstation, group.GetTemplateGuid("Workstation"));
 			Assert.True(group.GetTemplateGuid("fax").IsEmptyGuid);
 		}
 
