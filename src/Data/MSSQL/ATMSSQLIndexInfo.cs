@@ -230,21 +230,21 @@ namespace CALBEREL.Atlas.Data.MSSQL
 				{
 					if( !bFirst )
 						sb.Append( ", " );
-					sb.Append( "DROP_EXISTING" );
+					sb.Append( "DROP_EXISTING = ON" );
 					bFirst = false;
 				}
 				if( m_statisticsNoRecompute )
 				{
 					if( !bFirst )
 						sb.Append( ", " );
-					sb.Append( "STATISTICS_NORECOMPUTE" );
+					sb.Append( "STATISTICS_NORECOMPUTE = ON" );
 					bFirst = false;
 				}
 				if( m_sortInTempDB )
 				{
 					if( !bFirst )
 						sb.Append( ", " );
-					sb.Append( "SORT_IN_TEMPDB" );
+					sb.Append( "SORT_IN_TEMPDB = ON" );
 					bFirst = false;
 				}
 				sb.Append( " )" );
