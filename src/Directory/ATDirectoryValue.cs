@@ -55,9 +55,8 @@ namespace CALBEREL.Atlas.Directory
 
 		public override bool Equals (object a_obj)
 		{
-			// A non-null argument of another type throws InvalidCastException rather than
-			// returning false.
-			ATDirectoryValue	compare = (ATDirectoryValue) a_obj;
+			// A non-null argument of another type returns false.
+			ATDirectoryValue	compare = a_obj as ATDirectoryValue;
 
 			if ((object) compare == null)
 				return false;
