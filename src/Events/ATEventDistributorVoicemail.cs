@@ -127,9 +127,7 @@ namespace CALBEREL.Atlas.Events
             else
             {
                 // Get receivers with matching userGuid.
-                var matchingClient = clients.FirstOrDefault(c => c.ClientControl.User.UserGuid.Equals(userGuid));
-
-                if (matchingClient != null)
+                foreach (var matchingClient in clients.Where(c => c.ClientControl.User.UserGuid.Equals(userGuid)))
                 {
                     try
                     {
