@@ -385,10 +385,15 @@ namespace CALBEREL.Atlas.ExternalProcess
 			{
 				if (task != null)
 				{
-					// Unlike the static CancelTasks, an exception from Cancel is not caught here.
-					// It leaves the queue already replaced, and the remaining released tasks are
-					// not cancelled.
-					task.Cancel();
+					// As in the static CancelTasks, an exception from Cancel is caught here,
+					// so the remaining released tasks are still cancelled.
+					try
+					{
+						task.Cancel();
+					}
+					catch
+					{
+					}
 				}
 			}
 		}
@@ -414,7 +419,13 @@ namespace CALBEREL.Atlas.ExternalProcess
 					// order.
 					if (a_taskType == task.TaskType)
 					{
-						task.Cancel();
+						try
+						{
+							task.Cancel();
+						}
+						catch
+						{
+						}
 					}
 					else
 					{
