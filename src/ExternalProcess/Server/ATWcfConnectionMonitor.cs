@@ -381,9 +381,13 @@ namespace CALBEREL.Atlas.ExternalProcess.Server
                     return false;
                 }
 
-                // m_tasks is only created by Start, so calling this before Start throws
-                // NullReferenceException.
-                int hr = m_tasks.AddTask(a_task, WcfConnectionTaskPriority.Normal);
+                // m_tasks is only created by Start, so calling this before Start returns false.
+                ATWcfConnectionMonitorEventQueue tasks = m_tasks;
+                if (tasks == null)
+                {
+                    return false;
+                }
+                int hr = tasks.AddTask(a_task, WcfConnectionTaskPriority.Normal);
                 if (hr == 0)
                 {
                     return true;

@@ -79,6 +79,7 @@ namespace CALBEREL.Atlas.Tests.ExternalProcess
 			{
 				List<ATWcfConnectionStateEventArgs> l_changes = new List<ATWcfConnectionStateEventArgs>();
 				l_monitor.ConnectionStateChanged += (s, e) => l_changes.Add(e);
+				Assert.False(l_monitor.AddTask(new ATWcfConnectionTask(WcfConnectionTaskType.OpenConnection)));
 				Assert.True(l_monitor.Start());
 
 				ATWcfConnectionTask[] l_tasks = { new ATWcfConnectionTask(WcfConnectionTaskType.OpenConnection), new ATWcfConnectionTask(WcfConnectionTaskType.UpdateLogging), new ATWcfConnectionTask(WcfConnectionTaskType.CloseConnection) };
