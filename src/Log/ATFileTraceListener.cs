@@ -87,7 +87,7 @@ namespace CALBEREL.Atlas.Log
 
 		public override void TraceEvent(TraceEventCache eventCache, string source, TraceEventType eventType, int id, string format, params object[] args)
 		{
-			TraceEvent(eventCache, source, eventType, id, string.Format(format, args));
+			TraceEvent(eventCache, source, eventType, id, (args == null || args.Length == 0) ? format : string.Format(format, args));
 		}
 
 		public override void TraceEvent(TraceEventCache eventCache, string source, TraceEventType eventType, int id, string message)
