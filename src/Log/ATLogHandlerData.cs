@@ -188,7 +188,7 @@ namespace CALBEREL.Atlas.Log
 			string[] names = m_parameterNameString.Split('$');
 			string[] values = m_parameterValuesString.Split('$');
 			m_parameters.Clear();
-			for(int i =0; i< values.Length; i++)
+			for(int i =0; i< Math.Min(names.Length, values.Length); i++)
 			{
 				m_parameters.Add(names[i],values[i]);
 			}
