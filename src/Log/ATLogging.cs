@@ -190,17 +190,15 @@ namespace CALBEREL.Atlas.Log
 		}
 
 		/// <summary>
-		/// Writes at LEVEL_ALL and marks the entry as a pop-up, so failed assertions show up as
-		/// pop-up entries.
+		/// Writes at Fatal, the highest priority, and marks the entry as a pop-up, so failed
+		/// assertions show up as pop-up entries at every level but None.
 		/// </summary>
 		private void LogFail(string a_source, string a_msg, params object[] a_msgArgs)
 		{
 			try
 			{
 				ATLogEntryData data = null;
-				// The pop-up entry is still only written when LEVEL_ALL is active for this
-				// category.
-				if (IsActive(ATLogLevel.LEVEL_ALL))
+				if (IsActive(ATLogLevel.Fatal))
 				{
 					if (data == null)
 					{
@@ -213,7 +211,7 @@ namespace CALBEREL.Atlas.Log
 						{
 							msg = string.Format(a_msg, a_msgArgs);
 						}
-						data = GetLogEntry(ATLogLevel.LEVEL_ALL, a_source, msg);
+						data = GetLogEntry(ATLogLevel.Fatal, a_source, msg);
 						// Pop-up is set only here; no other write path produces pop-up entries.
 						data.Popup = true;
 					}

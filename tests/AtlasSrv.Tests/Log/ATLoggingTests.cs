@@ -51,10 +51,12 @@ namespace CALBEREL.Atlas.Tests.Log
 				l_log.LOG_DEBUGHIGH("Prog.cs:9", "Below the level");
 				l_log.LOG_ERROR(ATLogEventType.ERROR, "Prog.cs:10", "Hello {0}", 42);
 				new ATLogging("Demo", "Trace", "AtlasSrv").LOG_ERROR("Prog.cs:11", "ids_DemoText", 7);
+				new ATLogging("Demo", "Trace").Fail("Prog.cs:12", "Check failed");
 
 				string[] l_messages = new EventLog("Application").Entries.Cast<EventLogEntry>().Select(a_entry => a_entry.Message).ToArray();
 				Assert.Contains(l_messages, a_message => a_message.Contains("Hello 42") && a_message.Contains("Module: Demo") && a_message.Contains("Source: Prog.cs:10"));
 				Assert.Contains(l_messages, a_message => a_message.Contains("ids_DemoText 7") && a_message.Contains("Category: Trace"));
+				Assert.Contains(l_messages, a_message => a_message.Contains("Check failed") && a_message.Contains("Source: Prog.cs:12"));
 				Assert.DoesNotContain(l_messages, a_message => a_message.Contains("Below the level"));
 			}
 			finally
