@@ -187,14 +187,18 @@ namespace CALBEREL.Atlas.Log
         /// </param>
         public void LogToOpenTelemetry(ATLogEntryData a_logData)
         {
-            // Dictionary access is unsynchronized; concurrent first calls for new modules can
-            // corrupt it or create duplicate factories.
-            if (!m_moduleLoggers.TryGetValue(a_logData.Module, out ILogger logger))
+            // Dictionary access is synchronized, so concurrent first calls for a new module
+            // create a single factory.
+            ILogger logger;
+            lock (m_moduleLoggers)
             {
-                // A null module would make the dictionary lookup above throw
-                // ArgumentNullException, so modules are expected to be non-null.
-                InitLoggerFactory(new KeyValuePair<string, object>(ModuleKeyName, a_logData.Module));
-                m_moduleLoggers.TryGetValue(a_logData.Module, out logger);
+                if (!m_moduleLoggers.TryGetValue(a_logData.Module, out logger))
+                {
+                    // A null module would make the dictionary lookup above throw
+                    // ArgumentNullException, so modules are expected to be non-null.
+                    InitLoggerFactory(new KeyValuePair<string, object>(ModuleKeyName, a_logData.Module));
+                    m_moduleLoggers.TryGetValue(a_logData.Module, out logger);
+                }
             }
 
             // The source is appended to the text, for example "Call failed \r\n Source: Router",
