@@ -166,7 +166,7 @@ namespace CALBEREL.Atlas.Mapi
 		}
 
 		private static readonly object s_lock = new object();
-		private static TImpl s_instance = null;   // static holder of instance
+		private static volatile TImpl s_instance = null;   // static holder of instance
 
 		public static TImpl Instance
 		{
@@ -192,9 +192,10 @@ namespace CALBEREL.Atlas.Mapi
 				{
 					if (null == s_instance)
 					{
-						s_instance = new TImpl();
-						s_instance.initialize();
-						s_instance.CheckProfileSettingsForConsistency();
+						TImpl newInstance = new TImpl();
+						newInstance.initialize();
+						newInstance.CheckProfileSettingsForConsistency();
+						s_instance = newInstance;
 					}
 					rVal = s_instance;
 				}
