@@ -23,6 +23,7 @@ namespace CALBEREL.Atlas.Migrations
             DropPrimaryKey("dbo.EfCallCenterContainerUsers");
             // Part of the new primary key, so it is added before AddPrimaryKey.
             AddColumn("dbo.EfCallCenterQueueAgents", "UserId", c => c.Guid(nullable: false));
+            Sql("UPDATE qa SET qa.ContainerId = cu.ContainerId, qa.UserId = cu.UserId FROM dbo.EfCallCenterQueueAgents qa INNER JOIN dbo.EfCallCenterContainerUsers cu ON cu.ContainerUserId = qa.ContainerId");
             AddPrimaryKey("dbo.EfCallCenterQueueAgents", new[] { "ContainerId", "UserId", "QueueId" });
             AddPrimaryKey("dbo.EfCallCenterContainerUsers", new[] { "ContainerId", "UserId" });
             CreateIndex("dbo.EfCallCenterQueueAgents", new[] { "ContainerId", "UserId" });
@@ -36,16 +37,17 @@ namespace CALBEREL.Atlas.Migrations
         public override void Down()
         {
             // Re-added first because the restored primary key is built on it.
-            AddColumn("dbo.EfCallCenterContainerUsers", "ContainerUserId", c => c.Guid(nullable: false));
+            AddColumn("dbo.EfCallCenterContainerUsers", "ContainerUserId", c => c.Guid(nullable: false, defaultValueSql: "newid()"));
             DropForeignKey("dbo.EfCallCenterQueueAgents", new[] { "ContainerId", "UserId" }, "dbo.EfCallCenterContainerUsers");
             DropIndex("dbo.EfCallCenterContainerUsers", new[] { "ContainerId" });
             DropIndex("dbo.EfCallCenterQueueAgents", new[] { "ContainerId", "UserId" });
             DropPrimaryKey("dbo.EfCallCenterContainerUsers");
             DropPrimaryKey("dbo.EfCallCenterQueueAgents");
+            Sql("UPDATE qa SET qa.ContainerId = cu.ContainerUserId FROM dbo.EfCallCenterQueueAgents qa INNER JOIN dbo.EfCallCenterContainerUsers cu ON cu.ContainerId = qa.ContainerId AND cu.UserId = qa.UserId");
             DropColumn("dbo.EfCallCenterQueueAgents", "UserId");
             AddPrimaryKey("dbo.EfCallCenterContainerUsers", "ContainerUserId");
-            AddPrimaryKey("dbo.EfCallCenterQueueAgents", new[] { "ContainerUserId", "QueueId" });
             RenameColumn(table: "dbo.EfCallCenterQueueAgents", name: "ContainerId", newName: "ContainerUserId");
+            AddPrimaryKey("dbo.EfCallCenterQueueAgents", new[] { "ContainerUserId", "QueueId" });
             CreateIndex("dbo.EfCallCenterContainerUsers", new[] { "ContainerId", "UserId" }, unique: true, name: "CallCenterContainerUserIndex");
             CreateIndex("dbo.EfCallCenterQueueAgents", "ContainerUserId");
             AddForeignKey("dbo.EfCallCenterQueueAgents", "ContainerUserId", "dbo.EfCallCenterContainerUsers", "ContainerUserId");
