@@ -61,7 +61,7 @@ namespace CALBEREL.Atlas.Migrations
                         CrtUser = c.Guid(nullable: false),
                     })
                 .PrimaryKey(t => t.ItemStamp)
-                .ForeignKey("dbo.EfRosterGroup", t => t.Org);
+                .ForeignKey("dbo.CoreAvatar", t => t.Org);
             
             CreateTable(
                 "dbo.EfRosterGroupAvatar",
@@ -107,6 +107,7 @@ namespace CALBEREL.Atlas.Migrations
         {
             DropIndex("dbo.EfRosterGroup", new[] { "Org" });
             DropIndex("dbo.CoreAvatar", new[] { "Org" });
+            DropForeignKey("dbo.EfRosterGroup", "Org", "dbo.CoreAvatar");
             DropForeignKey("dbo.CoreAvatar", "Org", "dbo.CoreAvatar");
             DropTable("dbo.EfRosterEntry");
             DropTable("dbo.EfRosterGroupEntry");
