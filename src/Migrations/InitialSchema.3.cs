@@ -15,7 +15,7 @@ namespace CALBEREL.Atlas.Migrations
 
         string IMigrationMetadata.Id
         {
-            get { return "201810080807407"; }
+            get { return "201810080807407_InitialSchema"; }
         }
 
         string IMigrationMetadata.Source
