@@ -153,7 +153,7 @@ namespace CALBEREL.Atlas.Performance.Win32
                 counterCreationCollection.Add(counterInfo);
 
                 // We need to create a base counter for each aggregate counter type
-                if (counterData.CounterType == CounterType.AverageTimer32)
+                if (counterData.CounterType == CounterType.AverageTimer32 || counterData.CounterType == CounterType.AverageCount64)
                 {
                     // Create the required base counter
                     counterCreationCollection.Add(new CounterCreationData(
