@@ -298,6 +298,9 @@ namespace CALBEREL.Atlas.Registry
             // RegistryDepartment stores no code column, so every query that filters or maps by
             // department depends on this expression.
             String sDepartment = "CASE WHEN UserGUID IS NOT NULL AND ComputerGUID IS NOT NULL THEN " + ((int)ATRegistryDepartments.Department.UserOnMachine).ToString() + " WHEN UserGUID IS NOT NULL THEN " + ((int)ATRegistryDepartments.Department.CurrentUser).ToString() + " ELSE " + ((int)ATRegistryDepartments.Department.LocalMachine).ToString() + " END AS DepartmentCode ";
+            // The user's own rows, the machine rows and the user's rows on this machine; the rows
+            // of other users on this machine are left out.
+            String sOwnDepartments = "((UserGUID=@CurrentUserGuid AND ComputerGUID IS NULL) OR (UserGUID IS NULL AND ComputerGUID=@ComputerGuid) OR (UserGUID=@CurrentUserGuid AND ComputerGUID=@ComputerGuid))";
             ATRegistrySetValue regSetVal = a_sqlparam as ATRegistrySetValue;
             List<String> guids = a_sqlparam as List<String>;
             SqlCommand cmd = new SqlCommand();
@@ -306,7 +309,7 @@ namespace CALBEREL.Atlas.Registry
             {
                 case SqlType.RetrieveDepartmentID:
                     cmd.CommandText = "SELECT DepartmentID, UserGUID,ComputerGUID, " + sDepartment + " FROM RegistryDepartment WHERE ";
-                    cmd.CommandText += " UserGUID=@CurrentUserGuid OR ComputerGUID=@ComputerGuid;";
+                    cmd.CommandText += " " + sOwnDepartments + ";";
                     cmd.Parameters.Add("@CurrentUserGuid", SqlDbType.NChar, 36).Value = regSetVal.CurrentUserGuid.ToString();
                     cmd.Parameters.Add("@ComputerGuid", SqlDbType.NChar, 36).Value = regSetVal.ComputerGuid.ToString();
                     break;
@@ -321,7 +324,7 @@ namespace CALBEREL.Atlas.Registry
                     // and is simply unused when not referenced.
                     String instance = (regSetVal.InstanceName.Length > 0) ? " AND RegistrySetInstanceName=@InstanceName" : "";
                     cmd.CommandText = "select KeyName,KeyValue,RegistrySet.RegistrySetGUID,UserGUID,ComputerGUID," + sDepartment + " from RegistrySet,RegistryValues,RegistryDepartment where RegistrySet.RegistrySetGUID = RegistryValues.RegistrySetGUID AND RegistryValues.DepartmentID = RegistryDepartment.DepartmentID AND RegistrySetPath like @Path";
-                    cmd.CommandText += " AND RegistrySetName=@Name" + instance + " AND (UserGUID=@CurrentUserGuid OR ComputerGUID=@ComputerGuid);";
+                    cmd.CommandText += " AND RegistrySetName=@Name" + instance + " AND " + sOwnDepartments + ";";
                     cmd.Parameters.Add("@Path", SqlDbType.NVarChar, 4000).Value = regSetVal.Path ?? "";
                     cmd.Parameters.Add("@Name", SqlDbType.NVarChar, 255).Value = regSetVal.Name ?? "";
                     cmd.Parameters.Add("@InstanceName", SqlDbType.NVarChar, 255).Value = regSetVal.InstanceName;
@@ -333,7 +336,7 @@ namespace CALBEREL.Atlas.Registry
                     // Rows are ordered by KeyName and OrdNr so that, in WriteRegistry, Select on a
                     // key returns its values in stored order. Row index ii then lines up with
                     // value index ii.
-                    cmd.CommandText += " AND RegistrySet.RegistrySetGUID = @ObjectGuid AND (UserGUID=@CurrentUserGuid OR ComputerGUID=@ComputerGuid) order by KeyName, OrdNr;";
+                    cmd.CommandText += " AND RegistrySet.RegistrySetGUID = @ObjectGuid AND " + sOwnDepartments + " order by KeyName, OrdNr;";
                     cmd.Parameters.Add("@Path", SqlDbType.NVarChar, 4000).Value = regSetVal.Path ?? "";
                     cmd.Parameters.Add("@ObjectGuid", SqlDbType.NChar, 36).Value = regSetVal.ObjectGuid.ToString();
                     cmd.Parameters.Add("@CurrentUserGuid", SqlDbType.NChar, 36).Value = regSetVal.CurrentUserGuid.ToString();
@@ -345,7 +348,7 @@ namespace CALBEREL.Atlas.Registry
                     cmd.CommandText = "Select * from RegistrySet where 1=0;";
                     break;
                 case SqlType.RetrieveRegistrySetInstances:
-                    cmd.CommandText = "SELECT * FROM RegistrySet WHERE (RegistrySetPath = @Path AND RegistrySetGUID IN (SELECT RegistrySetGUID FROM RegistryValues, RegistryDepartment WHERE RegistryValues.DepartmentID = RegistryDepartment.DepartmentID AND (RegistryDepartment.UserGUID = @CurrentUserGuid OR RegistryDepartment.ComputerGUID = @ComputerGuid)))";
+                    cmd.CommandText = "SELECT * FROM RegistrySet WHERE (RegistrySetPath = @Path AND RegistrySetGUID IN (SELECT RegistrySetGUID FROM RegistryValues, RegistryDepartment WHERE RegistryValues.DepartmentID = RegistryDepartment.DepartmentID AND " + sOwnDepartments + "))";
                     cmd.Parameters.Add("@Path", SqlDbType.NVarChar, 4000).Value = regSetVal.Path ?? "";
                     cmd.Parameters.Add("@CurrentUserGuid", SqlDbType.NChar, 36).Value = regSetVal.CurrentUserGuid.ToString();
                     cmd.Parameters.Add("@ComputerGuid", SqlDbType.NChar, 36).Value = regSetVal.ComputerGuid.ToString();
@@ -378,20 +381,17 @@ namespace CALBEREL.Atlas.Registry
                 case SqlType.DeleteRegistrySet:
                     cmd.CommandText = "DELETE FROM RegistrySet WHERE (RegistrySetGUID IN";
                     cmd.CommandText += "(SELECT RegistrySet.RegistrySetGUID FROM RegistrySet INNER JOIN RegistryValues ON RegistrySet.RegistrySetGUID = RegistryValues.RegistrySetGUID INNER JOIN RegistryDepartment ON RegistryValues.DepartmentID = RegistryDepartment.DepartmentID ";
-                    // AND binds tighter than OR, so this reads as (path match AND user) OR (path
-                    // match AND computer). The path condition is repeated on purpose on both
-                    // sides. @Path + '%' makes the delete cover every path below the given prefix.
-                    cmd.CommandText += "WHERE (RegistrySet.RegistrySetPath LIKE @Path + '%') AND (RegistryDepartment.UserGUID = @CurrentUserGuid) OR (RegistrySet.RegistrySetPath LIKE @Path + '%') AND (RegistryDepartment.ComputerGUID = @ComputerGuid)))";
+                    // @Path + '%' makes the delete cover every path below the given prefix.
+                    cmd.CommandText += "WHERE (RegistrySet.RegistrySetPath LIKE @Path + '%') AND " + sOwnDepartments + "))";
                     cmd.Parameters.Add("@Path", SqlDbType.NVarChar, 4000).Value = regSetVal.Path ?? "";
                     cmd.Parameters.Add("@CurrentUserGuid", SqlDbType.NChar, 36).Value = regSetVal.CurrentUserGuid.ToString();
                     cmd.Parameters.Add("@ComputerGuid", SqlDbType.NChar, 36).Value = regSetVal.ComputerGuid.ToString();
                     break;
                 case SqlType.GetUnitsByPath:
                     cmd.CommandText = "SELECT RegistryValues.KeyName,RegistrySet.RegistrySetGUID,RegistrySet.RegistrySetInstanceName,RegistrySet.RegistrySetPath,RegistrySet.RegistrySetName FROM RegistrySet INNER JOIN RegistryValues ON RegistrySet.RegistrySetGUID = RegistryValues.RegistrySetGUID INNER JOIN RegistryDepartment ON RegistryValues.DepartmentID = RegistryDepartment.DepartmentID ";
-                    // The operator grouping is the same as in DeleteRegistrySet: the path prefix
-                    // is combined with either the user or the computer. A set with several
-                    // matching values returns one row per value.
-                    cmd.CommandText += "WHERE (RegistrySet.RegistrySetPath LIKE @Path + '%') AND (RegistryDepartment.UserGUID = @CurrentUserGuid) OR (RegistrySet.RegistrySetPath LIKE @Path + '%') AND (RegistryDepartment.ComputerGUID = @ComputerGuid)";
+                    // The filter is the same as in DeleteRegistrySet. A set with several matching
+                    // values returns one row per value.
+                    cmd.CommandText += "WHERE (RegistrySet.RegistrySetPath LIKE @Path + '%') AND " + sOwnDepartments;
                     cmd.Parameters.Add("@Path", SqlDbType.NVarChar, 4000).Value = regSetVal.Path ?? "";
                     cmd.Parameters.Add("@CurrentUserGuid", SqlDbType.NChar, 36).Value = regSetVal.CurrentUserGuid.ToString();
                     cmd.Parameters.Add("@ComputerGuid", SqlDbType.NChar, 36).Value = regSetVal.ComputerGuid.ToString();
@@ -627,11 +627,11 @@ namespace CALBEREL.Atlas.Registry
         private void adapter_RowUpdated(object sender, SqlRowUpdatedEventArgs e)
         {
             string strvalues = "";
-            for (int i = 0; i < e.Row.ItemArray.Length; i++)
+            DataRowVersion version = e.Row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Default;
+            for (int i = 0; i < e.Row.Table.Columns.Count; i++)
             {
-                // A deleted row has no current values, so ItemArray throws for it. Such an
-                // exception would escape the handler into Update.
-                strvalues += e.Row.ItemArray.GetValue(i).ToString() + ",";
+                // A deleted row has no current values, so its original values are read instead.
+                strvalues += e.Row[i, version].ToString() + ",";
             }
             RegistryLogServices.LOG_DEBUG("ATRegistryDataAccessMSSQL.WriteRegistry", "Folgendes SQL Kommando wurde ausgeführt:{0}, Values:{1}",
                 new object[] { e.Command.CommandText, strvalues });
