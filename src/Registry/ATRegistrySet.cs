@@ -85,7 +85,8 @@ namespace CALBEREL.Atlas.Registry
 
 			// daten für nicht fest definierte registryix & registryset
 			ArrayList registryDataItems = m_registryDataAccess.GetAllInstances(a_path, itemOwnerGuid, m_ComputerGuid);
-			ArrayList templateDataItems = ATRegistrySet.GetTemplateManager().GetTemplates(itemOwnerGuid, a_path, a_instanceName, a_templateCategory);
+			IATTemplateManager templateManager = ATRegistrySet.GetTemplateManager();
+			ArrayList templateDataItems = templateManager != null ? templateManager.GetTemplates(itemOwnerGuid, a_path, a_instanceName, a_templateCategory) : new ArrayList();
 
 			// Merges template-defined instances into the stored ones so that preset entries are
 			// listed even if they were never written. A template entry is skipped when Contains
@@ -210,6 +211,14 @@ namespace CALBEREL.Atlas.Registry
 			// fetched. Their value comes from the template alone.
 			foreach(ATRegistryUnitAttribute unitAttr in m_unitAttributes.Values)
 			{
+				string [] templateValue = null;
+				bool templateDepartmentFix = false;
+				bool templateReadOnly = false;
+				// The flags of an earlier Read may stem from another owner or category, so they
+				// are taken from the template of this Read.
+				bool inTemplate = IsUnitInConfigTemplate(a_ownerGuid, m_currentPath+"/"+unitAttr.Name, a_regSetValue.InstanceName, unitAttr.Department, a_templateCategory, ref templateValue, ref templateDepartmentFix, ref templateReadOnly);
+				unitAttr.ReadOnly = inTemplate && templateReadOnly;
+				unitAttr.DepartmentFix = inTemplate && templateDepartmentFix;
 				if(((ATRegistryUnitAttribute)m_unitAttributes[unitAttr.Name]).ReadOnly==false)
 				{
 					units.Add(unitAttr.Name, new ATRegistryUnitValue(a_regSetValue, unitAttr.Name, null, unitAttr.Department));

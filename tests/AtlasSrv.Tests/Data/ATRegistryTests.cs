@@ -194,6 +194,11 @@ namespace CALBEREL.Atlas.Tests.Data
 			l_settings.m_unit = "Count";
 			l_settings.Delete();
 			Assert.Equal(1, l_settings.m_deletes);
+
+			// a later read in a category without the template takes the stored value again
+			l_settings.Read(ATGuid.EmptyGuid(), "Demo.Other");
+			Assert.Equal("stored", l_settings.m_text);
+			Assert.False(l_settings.IsUnitReadOnly("Text"));
 		}
 	}
 
