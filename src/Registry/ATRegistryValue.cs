@@ -55,7 +55,8 @@ namespace CALBEREL.Atlas.Registry
 
 			set
 			{
-				// Appends to existing entries instead of replacing them. A null value throws.
+				// Replaces existing entries with the given values. A null value throws.
+				this.Clear();
 				foreach (string val in value)
 				{
 					this.Add(val);
