@@ -63,9 +63,9 @@ namespace CALBEREL.Atlas.Security
         private static AsymmetricCipherKeyPair CreateKeyPair()
         {
             RsaKeyPairGenerator g = new RsaKeyPairGenerator();
-            // The public exponent is 11 and the modulus is 1024 bits. The last argument is the
+            // The public exponent is 11 and the modulus is 2048 bits. The last argument is the
             // certainty used by the prime tests.
-            RsaKeyGenerationParameters genParams = new RsaKeyGenerationParameters(BigInteger.ValueOf(11), new SecureRandom(), 1024, 25);
+            RsaKeyGenerationParameters genParams = new RsaKeyGenerationParameters(BigInteger.ValueOf(11), new SecureRandom(), 2048, 25);
             g.Init(genParams);
             AsymmetricCipherKeyPair result = g.GenerateKeyPair();
             return result;
