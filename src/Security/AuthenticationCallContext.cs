@@ -179,7 +179,9 @@ namespace CALBEREL.Atlas.Security
         return null;
       }
       // revert
+      AuthenticationCallContext sta_current = sta_oldContext;
       sta_oldContext = sta_oldContext.m_revertContext;
+      sta_current.m_revertContext = null;
       if (sta_oldContext == null) 
       {
         DeleteContext();
