@@ -87,7 +87,7 @@ namespace CALBEREL.Atlas.Settings
         public override bool Equals(Object obj)
         {
             IATUserSettings settings = null;
-            if ((settings = obj as IATUserSettings) != null)
+            if ((settings = obj as IATUserSettings) != null && obj.GetType() == GetType())
             {
                 if (settings.Guid.Equals(Guid) && settings.Description.Equals(Description) && settings.Name.Equals(Name))
                 {
