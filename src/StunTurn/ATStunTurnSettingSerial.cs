@@ -250,9 +250,8 @@ namespace CALBEREL.Atlas.StunTurn {
         public ATUri ToStunTurnUri() {
             switch (Type) {
                 case ATStunTurnType.Stun:
-                    // Validation accepts stuns, but only plain stun gives a usable uri here; a
-                    // stuns setting returns null.
-                    if (ATUri.TryParse(Uri, out var stunUri) && ATUri.IsUriValidAndNotEmpty(stunUri, true, ATUri.UriKind.Stun))
+                    // Validation accepts stun and stuns; both give a usable uri here.
+                    if (ATUri.TryParse(Uri, out var stunUri) && ATUri.IsUriValidAndNotEmpty(stunUri, true, ATUri.UriKind.Stun, ATUri.UriKind.Stuns))
                         return stunUri;
                     return null;
                 case ATStunTurnType.Turn:

@@ -31,7 +31,7 @@ namespace CALBEREL.Atlas.Tests.StunTurn
 			Assert.Equal("turn:twilio", new ATStunTurnSettingSerial(ATStunTurnType.Twilio).ToStunTurnUri().Uri);
 
 			Assert.Equal("stun:stun.example.com", new ATStunTurnSettingSerial(ATStunTurnType.Stun) { Uri = "stun:stun.example.com" }.ToStunTurnUri().Uri);
-			Assert.Null(new ATStunTurnSettingSerial(ATStunTurnType.Stun) { Uri = "stuns:stun.example.com" }.ToStunTurnUri());
+			Assert.Equal("stuns:stun.example.com", new ATStunTurnSettingSerial(ATStunTurnType.Stun) { Uri = "stuns:stun.example.com" }.ToStunTurnUri().Uri);
 			Assert.Null(new ATStunTurnSettingSerial(ATStunTurnType.Turn) { Uri = "stun:turn.example.com" }.ToStunTurnUri());
 		}
 
