@@ -1561,6 +1561,8 @@ namespace CALBEREL.Atlas.User
                 if (Street != aUserUpdate.Street) return true;
                 if (PostalCode != aUserUpdate.PostalCode) return true;
                 if (City != aUserUpdate.City) return true;
+                if (Country != aUserUpdate.Country) return true;
+                if (XmppAccount != aUserUpdate.XmppAccount) return true;
                 if (Salutation != aUserUpdate.Salutation) return true;
                 if (Title != aUserUpdate.Title) return true;
                 if (Position != aUserUpdate.Position) return true;
@@ -1573,8 +1575,8 @@ namespace CALBEREL.Atlas.User
                 //
                 if (ObjectGuid != aUserUpdate.ObjectGuid) return true;
 
-                // Country, XmppAccount and Language are written by CopyToClientConfigMasterData
-                // but not compared here, so a change in only those values returns false.
+                // Language is written by CopyToClientConfigMasterData from its parameter, not from
+                // this object, so it is not compared here.
                 return false;
             }
             catch

@@ -25,6 +25,9 @@ namespace CALBEREL.Atlas.Tests.User
 			// a guid of the same value, not the same object
 			l_copy.ObjectGuid = ATGuid.Parse(l_user.ObjectGuid.ToString());
 			Assert.False(l_user.ClientConfigMasterDataChanged(l_copy));
+			l_copy.Country = "Germany";
+			Assert.True(l_user.ClientConfigMasterDataChanged(l_copy));
+			l_copy.Country = l_user.Country;
 			l_copy.City = "Berlin";
 			Assert.True(l_user.ClientConfigMasterDataChanged(l_copy));
 			Assert.True(l_user.ClientConfigMasterDataChanged(null));
