@@ -287,7 +287,7 @@ namespace CALBEREL.Atlas.Visualization
         }
 
         /// <summary>
-        /// Returns null for an unknown id. The info is used without a null test, unlike
+        /// Returns null for an unknown id, or when the action returns no info, like
         /// GetActionInfos.
         /// </summary>
         public virtual IATVisualActionInfo GetActionInfo(string objectID, string objectType, object objectInfo, string actionID)
@@ -298,6 +298,7 @@ namespace CALBEREL.Atlas.Visualization
                 if ((action = actions[actionID]) != null)
                 {
                     IATVisualActionInfo aInfo = action.GetActionInfo(objectID, objectType, objectInfo);
+                    if (aInfo == null) return null;
 
                     #region Set DisplayOrder
                     aInfo.DisplayOrder = action.DisplayOrder;
