@@ -267,7 +267,10 @@ namespace CALBEREL.Atlas.Visualization
 
                         if ((pagingSortingInfo != null) && (!infos.IsEmpty))
                         {
-                            transportContainer.GetResources().SortByAttributes(pagingInformation.PagingSortingInfo);
+                            lock (transportContainersLock)
+                            {
+                                transportContainer.GetResources().SortByAttributes(pagingInformation.PagingSortingInfo);
+                            }
                         }
                     }
                 }
