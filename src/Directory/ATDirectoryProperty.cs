@@ -74,9 +74,8 @@ namespace CALBEREL.Atlas.Directory
 		/// </summary>
 		public override bool Equals (object a_obj)
 		{
-			// A non-null argument of another type throws InvalidCastException here rather than
-			// returning false.
-			ATDirectoryProperty compare = (ATDirectoryProperty) a_obj;
+			// A non-null argument of another type returns false.
+			ATDirectoryProperty compare = a_obj as ATDirectoryProperty;
 			if ((object) compare == null)
 				return false;
 
