@@ -7,7 +7,7 @@ namespace CALBEREL.Atlas.Events
 {
     /// <summary>
     /// Distributes journal events to connected clients, either to every registered callback or to
-    /// the first one whose user matches a given guid. Only one instance exists, reached through
+    /// those whose user matches a given guid. Only one instance exists, reached through
     /// Instance.
     /// </summary>
     public class ATEventDistributorJournal : ATEventDistributor
@@ -94,8 +94,6 @@ namespace CALBEREL.Atlas.Events
                 // receive this event.
                 wrappers = this.callbacks.ToArray();
             }
-            // A user with several sessions gets the event only on the first matching session in
-            // the else branch. In the broadcast branch, every session gets it.
             if (userGuid.Equals(ATGuid.EmptyGuid()))
             {
                 foreach (ATCallbackContractWrapper<Wcf.Contracts.IATEventsDistributorJournalCallbackContract> wrapper in wrappers)
@@ -115,11 +113,9 @@ namespace CALBEREL.Atlas.Events
             }
             else
             {
-                // Finds the first wrapper for the user in registration order. If none matches, the
-                // event is dropped without notice.
-                ATCallbackContractWrapper<Wcf.Contracts.IATEventsDistributorJournalCallbackContract> wrapper = wrappers.FirstOrDefault(c => c.ClientControl.User.UserGuid.Equals(userGuid));
-
-                if (wrapper != null)
+                // Every session of the user gets the event. If none matches, the event is dropped
+                // without notice.
+                foreach (ATCallbackContractWrapper<Wcf.Contracts.IATEventsDistributorJournalCallbackContract> wrapper in wrappers.Where(c => c.ClientControl.User.UserGuid.Equals(userGuid)))
                 {
 
                     try
@@ -230,11 +226,7 @@ namespace CALBEREL.Atlas.Events
             }
             else
             {
-                // Only the first session of the user is signalled. Any other sessions of the same
-                // user get nothing.
-                ATCallbackContractWrapper<Wcf.Contracts.IATEventsDistributorPresenceCallbackContract> wrapper = wrappers.FirstOrDefault(c => c.ClientControl.User.UserGuid.Equals(userGuid));
-
-                if (wrapper != null)
+                foreach (ATCallbackContractWrapper<Wcf.Contracts.IATEventsDistributorPresenceCallbackContract> wrapper in wrappers.Where(c => c.ClientControl.User.UserGuid.Equals(userGuid)))
                 {
 
                     try
@@ -345,11 +337,7 @@ namespace CALBEREL.Atlas.Events
             }
             else
             {
-                // Only the first session of the user is signalled. Any other sessions of the same
-                // user get nothing.
-                ATCallbackContractWrapper<Wcf.Contracts.IATEventsDistributorTelephonyCallbackContract> wrapper = wrappers.FirstOrDefault(c => c.ClientControl.User.UserGuid.Equals(userGuid));
-
-                if (wrapper != null)
+                foreach (ATCallbackContractWrapper<Wcf.Contracts.IATEventsDistributorTelephonyCallbackContract> wrapper in wrappers.Where(c => c.ClientControl.User.UserGuid.Equals(userGuid)))
                 {
 
                     try

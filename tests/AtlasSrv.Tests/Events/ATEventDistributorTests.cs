@@ -102,7 +102,7 @@ namespace CALBEREL.Atlas.Tests.Events
 
 				l_received.Clear();
 				l_distributor.Signal("y", l_user1);
-				Assert.Equal(new[] { "s1:Journal:y" }, l_received);
+				Assert.Equal(new[] { "s1:Journal:y", "s2:Journal:y" }, l_received);
 
 				l_distributor.RemoveClient(l_wrappers[1].ClientControl, l_wrappers[1]);
 				Assert.Equal(new[] { Tuple.Create(l_user1, "s2", 1) }, l_removed);
