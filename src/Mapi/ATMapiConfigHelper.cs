@@ -98,8 +98,9 @@ namespace CALBEREL.Atlas.Mapi
 			{
 				if (s_instance == null)
 				{
-					s_instance = new ATMapiConfigHelper();
-					s_instance.readConfigFile();
+					ATMapiConfigHelper newInstance = new ATMapiConfigHelper();
+					newInstance.readConfigFile();
+					s_instance = newInstance;
 				}
 
 				instance = s_instance;
@@ -218,8 +219,9 @@ namespace CALBEREL.Atlas.Mapi
 				{
 					if (s_instance == null)
 					{
-						s_instance = new ATMapiConfigHelper();
-						s_instance.initialize();
+						ATMapiConfigHelper newInstance = new ATMapiConfigHelper();
+						newInstance.initialize();
+						s_instance = newInstance;
 					}
 					rVal = s_instance;
 				}
@@ -283,7 +285,7 @@ namespace CALBEREL.Atlas.Mapi
 		}
 
 		private static readonly object s_lock = new object();
-		private static ATMapiConfigHelper s_instance = null;    // static holder reference of instance
+		private static volatile ATMapiConfigHelper s_instance = null;    // static holder reference of instance
 
 		public static ATMapiConfigHelper Instance
 		{
