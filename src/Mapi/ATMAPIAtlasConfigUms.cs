@@ -84,7 +84,7 @@ namespace CALBEREL.Atlas.Mapi
 			}
 		}
 
-		private int m_ProfileTypeInt = 0;
+		private int m_ProfileTypeInt = ProfileTypeUndefined;
 
 		public int ProfileTypeInt
 		{
@@ -110,7 +110,7 @@ namespace CALBEREL.Atlas.Mapi
 			}
 		}
 
-		private int m_CreatePersistentProfileType = 0;
+		private int m_CreatePersistentProfileType = CreatePersistentProfileTypeUndefined;
 
 		public int CreatePersistentProfileType
 		{

@@ -690,22 +690,22 @@ namespace CALBEREL.Atlas.ExternalProcess.Server
             bContinue = onMonitorStartupImpl();
             while (bContinue)
             {                
-                int hr = m_events.Wait(timeout);
+                int waitResult = m_events.Wait(timeout);
 
-                if (hr == 0)
+                if (waitResult == ATWcfConnectionMonitorEvents.WaitClose)
                 {
                     // Event: disposed
 
                     bContinue = false;
                     break;
                 }
-                else if (1 == hr)
+                else if (ATWcfConnectionMonitorEvents.WaitTask == waitResult)
                 {
 
                     // Event: Signal   - task / event in queue
                     bContinue = onMonitorTaskImpl();
                 }
-                else if (258 == hr)
+                else if (ATWcfConnectionMonitorEvents.WaitTimeout == waitResult)
                 {
                     // Event: Timeout signaled. Signals internal timeout
                     
