@@ -19,7 +19,7 @@ namespace CALBEREL.Atlas.Visualization
         /// <summary>
         /// Length of the window used to decide when to trim the log.
         /// </summary>
-        private static readonly TimeSpan LIMTT = TimeSpan.FromSeconds(10);
+        private static readonly TimeSpan TrimWindow = TimeSpan.FromSeconds(10);
 
         /// <summary>
         /// Read from configuration at the start of each window; zero or less turns trimming off.
@@ -82,7 +82,7 @@ namespace CALBEREL.Atlas.Visualization
                             lastLimitLog = DateTime.Now;
                             // Trim-triggering rate. For example, a maximum of 1000 rows over the
                             // 10-second window gives 100 entries per second.
-                            maxNumberOfEntriesPerSecond = (double)administratorLogMaxSize / LIMTT.TotalSeconds;
+                            maxNumberOfEntriesPerSecond = administratorLogMaxSize / TrimWindow.TotalSeconds;
 
                             // The entry just written is the first one of the new window.
                             numberOfEntriesSinceLastLimitLog = 1;
@@ -95,11 +95,11 @@ namespace CALBEREL.Atlas.Visualization
                             // The elapsed time is floored at one second, so a burst right after
                             // the window opens is not divided by almost zero. For example, 5
                             // entries after 0.2 s count as 5 per second.
-                            double numberOfEntriesPerSecond = ((double)numberOfEntriesSinceLastLimitLog / Math.Max(timeDif.TotalSeconds, 1));
+                            double numberOfEntriesPerSecond = (numberOfEntriesSinceLastLimitLog / Math.Max(timeDif.TotalSeconds, 1));
 
                             // Trims when the window has run out or entries arrive faster than the
                             // full table could absorb within a window.
-                            if (timeDif > LIMTT || numberOfEntriesPerSecond > maxNumberOfEntriesPerSecond)
+                            if (timeDif > TrimWindow || numberOfEntriesPerSecond > maxNumberOfEntriesPerSecond)
                             {
                                 // Reset statistic data
                                 lastLimitLog = DateTime.MinValue;
