@@ -88,7 +88,7 @@ namespace CALBEREL.Atlas.Log
             // Active when the handler's level is at least the entry level, because a higher number
             // means more detail.
             return (LogHandler != null)
-                && ((int)LogHandler.GetLogLevel() >= a_logLevel) ? true : false;
+                && (LogHandler.GetLogLevel() >= a_logLevel);
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace CALBEREL.Atlas.Log
         public bool IsActive(ATLogLevel a_logLevel)
         {
             return (LogHandler != null)
-                && ((int)LogHandler.GetLogLevel() >= (int)a_logLevel) ? true : false;
+                && (LogHandler.GetLogLevel() >= (int)a_logLevel);
         }
 
         /// <summary>

@@ -73,7 +73,7 @@ namespace CALBEREL.Atlas.Log
 
             // Written when the handler level is at least the entry level; for example handler 4
             // writes levels 1 to 4 and drops 8 and 9.
-            if ((int)m_logLevel >= (int)a_logData.Level)
+            if (m_logLevel >= (int)a_logData.Level)
                 return PrivWriteLog(a_logData);
             else
                 return 0;

@@ -53,7 +53,7 @@ namespace CALBEREL.Atlas.Log
 		/// </summary>
 		bool IATLogging.IsLogEnabled(ATLogLevel a_logLevel)
 		{
-			return (int)m_logLevel >= (int)a_logLevel;
+			return m_logLevel >= a_logLevel;
 		}
 
 		void IATLogging.Fail(string a_logSource, string a_msg)
