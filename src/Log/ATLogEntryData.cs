@@ -354,9 +354,9 @@ namespace CALBEREL.Atlas.Log
                         break;
 
                     //
-                    // XP-2085: Developer Info
+                    // Developer Info
                     // SolidStandard muss LogLevel 9 mit EventType Information als Entwicklerlog ausgeben
-                    // XP-2262: Neuer Log-Level ATLogLevel.LogLevel9 erscheint nicht im Log
+                    // Neuer Log-Level ATLogLevel.LogLevel9 erscheint nicht im Log
                     // Der Loglevel Debug (LogLevel9) muss immer richtig eingestellt werden.
                     case ATLogLevel.LogLevel9:
                         m_eventType = ATLogEventType.Information;

@@ -23,7 +23,7 @@ namespace CALBEREL.Atlas.Migrations
             // Schema changes come only from explicit migrations, never from automatic model diffs.
             AutomaticMigrationsEnabled = false;
             
-            // set Timeout from atlas.xml (CT-28205)
+            // set Timeout from atlas.xml
             this.CommandTimeout = ATConfigFile.DatabaseMigrationSQLTimeOut;
 
             // Walks up from the application base directory until a folder contains

@@ -120,7 +120,7 @@ namespace CALBEREL.Atlas.Security
 		{
 			FromStream();
 			if (m_tokenStack.Count == 0)
-				return true; // NDL-81241; Original implementation crashes whenever stack was empty
+				return true; // Original implementation crashes whenever stack was empty
 
 			m_tokenStack.Pop();
 			if (m_initialStackSize > m_tokenStack.Count)
