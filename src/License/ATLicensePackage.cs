@@ -1,201 +1,129 @@
-using System;
-using System.Collections.Generic;
-using System.Collections;
-using System.Linq;
-using CALBEREL.Atlas.Runtime;
-using CALBEREL.Atlas.License;
-
 namespace CALBEREL.Atlas.License
 {
-    #region Public Classes
-
-    [Serializable]
-    public class ATLicenseFeatureRequest
-    {
-        #region Public Properties
-
-        public ATFeature Feature { get; set; }
-
-        public String UsedBy { get; set; }
-
-        #endregion
-
-        public ATLicenseFeatureRequest(ATFeature feature, ATGuid usedBy) : this(feature, usedBy.ToString())
-        {
-        }
-
-        /// <summary>
-        /// An empty owner is rejected here, so UsedBy is never null or empty after construction. It
-        /// can still be set through the public setter.
-        /// </summary>
-        public ATLicenseFeatureRequest(ATFeature feature, string usedBy)
-        {
-            if (string.IsNullOrEmpty(usedBy))
-            {
-                throw new ArgumentException("Argument 'usedBy' is null or empty");
-            }
-            Feature = feature;
-            UsedBy = usedBy;
-        }
-
-        public override string ToString()
-        {
-            return string.Format("Feature: '{0}' UsedBy: '{1}'", Feature, UsedBy);
-        }
-    }
-
-    [Serializable]
-    public class ATLicensePackageCbyX
-    {
-        private readonly Dictionary<Int32, String> m_codeToName;
-        private readonly Dictionary<Int32, Int32> m_codeToCount;
-
-        public bool ExistsLicenseFile { get; private set; }
-
-        public ATLicensePackageCbyX()
-        {
-            m_codeToName = new Dictionary<int, string>();
-            m_codeToCount = new Dictionary<int, int>();
-        }
-
-        /// <summary>
-        /// Adding a code again overwrites both its name and its count. ExistsLicenseFile is
-        /// recomputed on every add, so it becomes true as soon as code 9 has been added.
-        /// </summary>
-        public void Add(Int32 code, String description, Int32 count)
-        {
-            m_codeToName[code] = description;
-            m_codeToCount[code] = count;
-            ExistsLicenseFile = m_codeToName.ContainsKey(9);
-        }
-
-        public bool TryGetCount(Int32 productCode, out Int32 count)
-        {
-            return m_codeToCount.TryGetValue(productCode, out count);
-        }
-
-        public bool TryGetName(Int32 productCode, out String name)
-        {
-            return m_codeToName.TryGetValue(productCode, out name);
-        }
-    }
+    using System;
+    using System.Collections;
 
     /// <summary>
-    /// ProductCodes is the list passed in, not a copy, so AddProduct changes the caller's list too.
-    /// CreateDeepCopy copies only the list.
+    /// Represents license file. 
+    /// <see cref="ATLicensePackage.ProductLicenseElements" />
     /// </summary>
-    public class ATLicenseUserConfigRequestData
+    [Serializable]
+    public class ATLicensePackage
     {
-        public List<Int32> ProductCodes { get; private set; }
+        private readonly ArrayList m_productLicenseElements = new ArrayList();
 
-        public ATGuid BranchId { get; set; }
+        public string LicenseNumber { get; set; }
 
-        public ATGuid UserId { get; private set; }
+        public string ComputerIdentifier { get; set; }
 
-        public String UserTimeStamp { get; private set; }
+        public string SystemId { get; set; }
 
-        public ATLicenseUserConfigRequestData(List<Int32> productCodes, ATGuid branchId, ATGuid userId, String userTimeStamp)
+        public string Email { get; set; }
+
+        public string InfoTextDE { get; set; }
+
+        public string InfoTextEN { get; set; }
+
+        public string WarningTextDE { get; set; }
+
+        public string WarningTextEN { get; set; }
+
+        public string CustomerDataName { get; set; }
+
+        public string CustomerDataStreetAndHouseNo { get; set; }
+
+        public string CustomerDataZIPCode { get; set; }
+
+        public string CustomerDataCity { get; set; }
+
+        public string CustomerDataCountry { get; set; }
+
+        #region Constructors
+
+        public ATLicensePackage(string a_licenseNumber, string a_computerIdentifier,
+                                string a_systemId, string a_email,
+                                ArrayList a_productLicenseElements)
         {
-            ProductCodes = productCodes;
-            BranchId = branchId;
-            UserId = userId;
-            UserTimeStamp = userTimeStamp;
+            LicenseNumber = a_licenseNumber ?? string.Empty;
+            ComputerIdentifier = a_computerIdentifier ?? string.Empty;
+            SystemId = a_systemId ?? string.Empty;
+            Email = a_email ?? string.Empty;
+            // A null list is replaced with an empty one, so the Get methods can always enumerate
+            // it without a null check.
+            m_productLicenseElements = a_productLicenseElements ?? new ArrayList();
+
+            // Texts and customer data are not constructor parameters; they start empty and are set
+            // afterwards through the properties.
+            InfoTextDE = string.Empty;
+            InfoTextEN = string.Empty;
+            WarningTextDE = string.Empty;
+            WarningTextEN = string.Empty;
+
+            CustomerDataCity = string.Empty;
+            CustomerDataCountry = string.Empty;
+            CustomerDataName = string.Empty;
+            CustomerDataStreetAndHouseNo = string.Empty;
+            CustomerDataZIPCode = string.Empty;
         }
+        #endregion
 
-        public void AddProduct(int productCode)
+        #region Methods
+
+        /// <summary>
+        /// Returns a new list, so callers can change the result without touching the package. The
+        /// elements themselves are shared.
+        /// </summary>
+        public ArrayList GetProductLicenseElements(LicenseType a_type)
         {
-            if (!ProductCodes.Contains(productCode))
+            ArrayList result = new ArrayList();
+            // The foreach casts every element to IATLicense, so adding an object of any other type
+            // makes this throw InvalidCastException.
+            foreach (IATLicense element in m_productLicenseElements)
             {
-                ProductCodes.Add(productCode);
+                if (element.GetLicenseType() == a_type)
+                {
+                    result.Add(element);
+                }
             }
+            return result;
         }
 
-        public ATLicenseUserConfigRequestData CreateDeepCopy()
+        public ArrayList GetAllProductLicenseElements()
         {
-            return new ATLicenseUserConfigRequestData(ProductCodes.ToList(), BranchId, UserId, UserTimeStamp);
-        }
-    }
-
-    public class ATProductLicenseInfoEqualityComparer : IEqualityComparer<ATProductLicenseInfo>
-    {
-        //adds the ValidUntil field when comparing two ProductLicenseInfos.
-        private readonly bool _useValidUntilForComparsion;
-
-        public ATProductLicenseInfoEqualityComparer(bool useValidUntilForComparsion)
-        {
-            _useValidUntilForComparsion = useValidUntilForComparsion;
+            ArrayList result = new ArrayList();
+            foreach (IATLicense element in m_productLicenseElements)
+            {
+                result.Add(element);
+            }
+            return result;
         }
 
         /// <summary>
-        /// With the flag set, two infos are equal only if both have the same ValidUntil or neither
-        /// has one. When only one has a date, they are unequal. Null on either side is never equal,
-        /// even null against null.
+        /// Filters exactly like GetProductLicenseElements; the two pairs of methods return the same
+        /// content.
         /// </summary>
-        public bool Equals(ATProductLicenseInfo x, ATProductLicenseInfo y)
+        public ArrayList GetLicenses(LicenseType a_type)
         {
-            if(x == null || y == null)
+            ArrayList result = new ArrayList();
+            foreach (IATLicense element in m_productLicenseElements)
             {
-                return false;
-            }
-            bool defaultComparsion = x.Code == y.Code && x.Version == y.Version && x.Edition == y.Edition;
-            if(_useValidUntilForComparsion)
-            {
-                if(x.ValidUntil.HasValue && y.ValidUntil.HasValue)
+                if (element.GetLicenseType() == a_type)
                 {
-                    return defaultComparsion ? x.ValidUntil.Value == y.ValidUntil.Value : false;
+                    result.Add(element);
                 }
-                if(!x.ValidUntil.HasValue && !y.ValidUntil.HasValue)
-                {
-                    return defaultComparsion;
-                }
-                return false;
             }
-            return defaultComparsion;
+            return result;
         }
 
-        /// <summary>
-        /// Hashes only Code, Edition and Version, which every pair that Equals accepts shares, so
-        /// it stays consistent with or without ValidUntil. A null obj throws.
-        /// </summary>
-        public int GetHashCode(ATProductLicenseInfo obj)
+        public ArrayList GetAllLicenses()
         {
-            return string.Format("{0}{1}{2}", obj.Code, obj.Edition , obj.Version).GetHashCode();
+            ArrayList results = new ArrayList();
+            foreach (IATLicense element in m_productLicenseElements)
+            {
+                results.Add(element);
+            }
+            return results;
         }
+        #endregion
     }
-
-    public static class ATVersionDateContextResolver
-    {
-        public static DateTime GetFromServer()
-        {
-            return ATVersionDateResolver.GetCurrentBuildDate();
-        }
-
-        /// <summary>
-        /// Returns DateTime.MinValue when no client control is available or when the lookup throws,
-        /// so callers must treat MinValue as "unknown".
-        /// </summary>
-        public static DateTime GetFromClient()
-        {
-            try
-            {
-                Connection.IATConnectionClientControl clientControl = GetClientControl();
-                if(clientControl != null)
-                {
-                    return clientControl.LicenseVersionDate;
-                }
-            }
-            catch(Exception)
-            {
-            }
-            return DateTime.MinValue;
-        }
-
-        private static CALBEREL.Atlas.Connection.IATConnectionClientControl GetClientControl()
-        {
-            Connection.ATContractWrapper<Connection.IConnectedClientsService> connectedClientsWrapper = ATObjectFactory.Instance.Resolve<Connection.IConnectedClientsService>(true);
-            return connectedClientsWrapper.Interface.GetCurrentClientControl();
-        }
-    }
-
-    #endregion
 }
