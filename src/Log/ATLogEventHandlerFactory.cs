@@ -166,7 +166,7 @@ namespace CALBEREL.Atlas.Log
 
                 // Logging is switched off during the directory read, so the read cannot log back
                 // into this loader and recurse; the finally restores it.
-                bool s_Activ = ATLogManager.Active;
+                bool wasActive = ATLogManager.Active;
                 try
                 {
                     ATLogManager.Active = false;
@@ -175,7 +175,7 @@ namespace CALBEREL.Atlas.Log
                 }
                 finally
                 {
-                    ATLogManager.Active = s_Activ;
+                    ATLogManager.Active = wasActive;
                 }
                 if (childObjects != null)
                 {
@@ -207,7 +207,7 @@ namespace CALBEREL.Atlas.Log
             {
                 ATLogHandlerData c = new ATLogHandlerData();
 
-                bool s_Activ = ATLogManager.Active;
+                bool wasActive = ATLogManager.Active;
                 try
                 {
                     // Logging is again disabled while reading, for the same reason as in
@@ -225,7 +225,7 @@ namespace CALBEREL.Atlas.Log
                 }
                 finally
                 {
-                    ATLogManager.Active = s_Activ;
+                    ATLogManager.Active = wasActive;
                 }
             }
             else

@@ -71,7 +71,7 @@ namespace CALBEREL.Atlas.Log
         {
             DateTime dt = DateTime.Now;
 
-            string dtNr = string.IsNullOrEmpty(a_nr) || (a_nr == "0") ? string.Empty : "_" + a_nr;
+            string fileNr = string.IsNullOrEmpty(a_nr) || (a_nr == "0") ? string.Empty : "_" + a_nr;
 
             string processName = GetProcessName();
             string processInfo = string.IsNullOrEmpty(processName) ? string.Empty : "_" + processName;
@@ -79,7 +79,7 @@ namespace CALBEREL.Atlas.Log
             return string.Format("{0}-{1}-{2}-{3}-{4}-{5}-{6}{7}{8}.log",
                 a_filename, dt.Year.ToString("0000"), dt.Month.ToString("00"),
                 dt.Day.ToString("00"), dt.Hour.ToString("00"),
-                dt.Minute.ToString("00"), dt.Second.ToString("00"), processInfo, dtNr);
+                dt.Minute.ToString("00"), dt.Second.ToString("00"), processInfo, fileNr);
         }
 
         private static string GetProcessName()
