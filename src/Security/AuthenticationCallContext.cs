@@ -246,11 +246,35 @@ namespace CALBEREL.Atlas.Security
         MemoryStream sta_memStream = new MemoryStream(m_serialized);
         BinaryFormatter sta_bFormatter = new BinaryFormatter();
         sta_bFormatter.AssemblyFormat = System.Runtime.Serialization.Formatters.FormatterAssemblyStyle.Simple;
+        sta_bFormatter.Binder = new ContextTypeBinder();
         m_tokenStack = sta_bFormatter.Deserialize(sta_memStream) as Stack;
         m_clientidentity = sta_bFormatter.Deserialize(sta_memStream) as ATClientIdentity;
         m_wcfSessionId = sta_bFormatter.Deserialize(sta_memStream) as string;
         m_initialStackSize = m_tokenStack.Count;
         m_isExpanded = true;
+      }
+    }
+
+    /// <summary>
+    /// Lets the deserialization create only the types that ToStream writes, so the bytes of a
+    /// remote call context cannot make it create any other type.
+    /// </summary>
+    private sealed class ContextTypeBinder : SerializationBinder
+    {
+      private static readonly Type[] m_allowedTypes = { typeof(Stack), typeof(ArrayList), typeof(Guid), typeof(ATGuid), typeof(ATPrivilegeBits),
+        typeof(ATSecurityAccessToken), typeof(ATSecurityAccessToken.UserTypeEnum), typeof(ATClientIdentity) };
+
+      public override Type BindToType(string a_assemblyName, string a_typeName)
+      {
+        string sta_assemblyName = new System.Reflection.AssemblyName(a_assemblyName).Name;
+        foreach (Type sta_type in m_allowedTypes)
+        {
+          if (sta_type.FullName == a_typeName && sta_type.Assembly.GetName().Name == sta_assemblyName)
+          {
+            return sta_type;
+          }
+        }
+        throw new SerializationException(a_typeName);
       }
     }
 

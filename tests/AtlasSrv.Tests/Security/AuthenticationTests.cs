@@ -1,5 +1,10 @@
 using System;
+using System.Collections;
+using System.IO;
 using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 
 using CALBEREL.Atlas.Data;
 using CALBEREL.Atlas.Host;
@@ -24,8 +29,38 @@ namespace CALBEREL.Atlas.Tests.Security
 		}
 	}
 
+	/// <summary>
+	/// Serializes as a call context whose bytes hold a type that the context never writes.
+	/// </summary>
+	[Serializable]
+	public class ForeignCallContext : ISerializable
+	{
+		public void GetObjectData(SerializationInfo a_info, StreamingContext a_context)
+		{
+			MemoryStream l_stream = new MemoryStream();
+			new BinaryFormatter().Serialize(l_stream, new Stack());
+			new BinaryFormatter().Serialize(l_stream, new Hashtable());
+			new BinaryFormatter().Serialize(l_stream, "");
+			a_info.SetType(typeof(ATAuthenticationServices).Assembly.GetType("CALBEREL.Atlas.Security.AuthenticationCallContext"));
+			a_info.AddValue("serialized", l_stream.ToArray());
+		}
+	}
+
 	public class AuthenticationTests
 	{
+		private const string ContextSlotName = "AT_AuthenticationCallContext";
+
+		/// <summary>
+		/// What a remoting boundary does with the call context.
+		/// </summary>
+		private static object RoundTrip(object a_context)
+		{
+			MemoryStream l_stream = new MemoryStream();
+			new BinaryFormatter().Serialize(l_stream, a_context);
+			l_stream.Position = 0;
+			return new BinaryFormatter().Deserialize(l_stream);
+		}
+
 		[Fact]
 		public void CallerIsTheSystemOrTheImpersonatedUser()
 		{
@@ -59,10 +94,17 @@ namespace CALBEREL.Atlas.Tests.Security
 			TestHost.Start();
 			ATGuid l_user = ATGuid.NewGuid();
 			AtlasHostUserManager.AddUser(l_user, "Bob", "en");
-			ATSecurityAccessToken l_token = new ATSecurityAccessToken(l_user, new ATPrivilegeBits(), null, ATGuid.EmptyGuid(), ATSecurityAccessToken.UserTypeEnum.NormalUser, "", "Bob");
+			ATSecurityAccessToken l_token = new ATSecurityAccessToken(l_user, new ATPrivilegeBits(), new ArrayList { ATGuid.NewGuid() }, ATGuid.EmptyGuid(), ATSecurityAccessToken.UserTypeEnum.NormalUser, "", "Bob");
 
 			ATAuthenticationServices.PushAuthenticationToken(l_token);
 			Assert.Equal("Bob", ATAuthenticationServices.ClientIdentity.Fullname);
+			// a context that crossed a remoting boundary reads back its own types and no others
+			object l_context = CallContext.GetData(ContextSlotName);
+			CallContext.SetData(ContextSlotName, RoundTrip(l_context));
+			Assert.Equal("Bob", ATAuthenticationServices.ClientIdentity.Fullname);
+			CallContext.SetData(ContextSlotName, RoundTrip(new ForeignCallContext()));
+			Assert.Throws<SerializationException>(() => ATAuthenticationServices.ClientIdentity);
+			CallContext.SetData(ContextSlotName, l_context);
 			new ATUserImpersonation().PushSystemToken();
 			Assert.True(ATAuthenticationServices.SecurityAccessToken.IsSystem);
 			ATAuthenticationServices.PopAuthenticationToken();
