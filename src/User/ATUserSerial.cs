@@ -354,11 +354,13 @@ namespace CALBEREL.Atlas.User
         /// </summary>
         public static ATUserSerial CopyFrom(ATUserSerial a_other)
 		{
-        	// The copy starts from the two-GUID constructor, so security data, privilege bits,
-        	// system ids, interlock, object class, password and the auth-lock fields are not taken
-        	// from a_other. They keep that constructor's defaults: a fresh ATSecuredObjectImpl, an
-        	// empty list, new privilege bits and "" strings.
+        	// The copy starts from the two-GUID constructor and takes the security data, privilege
+        	// bits and system ids as copies of its own. Interlock, object class, password and the
+        	// auth-lock fields are not taken from a_other and keep that constructor's defaults.
         	ATUserSerial tmpU = new ATUserSerial(a_other.m_parentObjectGuid, a_other.m_objectGuid);
+        	tmpU.m_secObjImpl.CopyMembersDeep(a_other.m_secObjImpl);
+        	tmpU.m_privilegeBits = a_other.m_privilegeBits?.Clone();
+        	if (a_other.m_listSystemIds != null) tmpU.m_listSystemIds.AddRange(a_other.m_listSystemIds);
         	tmpU.m_internalUser = a_other.m_internalUser;
         	tmpU.m_allowDelete = a_other.m_allowDelete;
         	tmpU.m_description = a_other.m_description;

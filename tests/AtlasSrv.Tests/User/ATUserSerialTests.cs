@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 
+using CALBEREL.Atlas.Security;
 using CALBEREL.Atlas.User;
 using Xunit;
 
@@ -21,7 +22,19 @@ namespace CALBEREL.Atlas.Tests.User
 			Assert.Equal(l_user.ObjectGuid.ToString(), l_data["md/Guid"]);
 			Assert.Equal("", l_data["md/Photo"]);
 
+			ATGuid l_owner = ATGuid.NewGuid();
+			l_user.Owner = l_owner;
+			l_user.AddACE("read", l_owner, true);
+			l_user.PrivilegeBits = new ATPrivilegeBits(3);
+			l_user.ListOtherSystemIds.Add("crm:7");
 			ATUserSerial l_copy = ATUserSerial.CopyFrom(l_user);
+			// the copy keeps the security data, in copies of its own
+			Assert.Equal(l_owner, l_copy.Owner);
+			Assert.NotNull(l_copy.Acm.Get("read"));
+			Assert.True(l_copy.PrivilegeBits[3]);
+			Assert.Equal(new[] { "crm:7" }, l_copy.ListOtherSystemIds);
+			l_copy.ClearACMap();
+			Assert.NotNull(l_user.Acm.Get("read"));
 			// a guid of the same value, not the same object
 			l_copy.ObjectGuid = ATGuid.Parse(l_user.ObjectGuid.ToString());
 			Assert.False(l_user.ClientConfigMasterDataChanged(l_copy));
