@@ -118,14 +118,14 @@ public sealed class ATDataXmppMigration : IDisposable
     {
         try
         {
-            // Users is cleared in every case. An owned connection is disposed and released, so
-            // Deinit can be repeated.
+            // Users and the connection are released in every case, so Init can follow and
+            // Deinit can be repeated. Only an owned connection is disposed.
             if (m_disposeConnection)
             {
                 m_dataConnection?.Connection.SafeDispose();
                 m_dataConnection.SafeDispose();
-                m_dataConnection = null;
             }
+            m_dataConnection = null;
             Users = null;
         }
         catch

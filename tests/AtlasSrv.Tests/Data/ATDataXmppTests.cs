@@ -1,4 +1,6 @@
 using System;
+using System.Data.SqlClient;
+using System.Reflection;
 
 using CALBEREL.Atlas.Data;
 using CALBEREL.Atlas.Data.XmppMigration;
@@ -79,6 +81,14 @@ namespace CALBEREL.Atlas.Tests.Data
 				ATDataXmppResult migrate = migration.Migrate();
 				Assert.False(migrate.Success);
 				Assert.Equal("migration error: not initialized.", migrate.Message);
+
+				// a connection of the caller's is let go by Deinit too, so Init can follow
+				ATDataConnection connection = (ATDataConnection)Activator.CreateInstance(typeof(ATDataConnection),
+					BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { new SqlConnection(), "Main" }, null);
+				Assert.True(migration.Init(connection, m_users).Success);
+				migration.Deinit();
+				Assert.True(migration.Init(connection, m_users).Success);
+				Assert.Same(m_users, migration.Users);
 			}
 		}
 	}
