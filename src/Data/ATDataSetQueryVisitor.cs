@@ -88,8 +88,9 @@ namespace CALBEREL.Atlas.Data
               }
             }
 
-            // Other types are inserted unquoted using the current culture's ToString.
-            return a_value.ToString();
+            // Other types are inserted unquoted, written in the invariant culture that the filter
+            // expression reads.
+            return Convert.ToString(a_value, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         private string BuildCompare(String a_attributeName, Object a_value, 
@@ -334,6 +335,22 @@ namespace CALBEREL.Atlas.Data
 
             // The pattern's own characters are not escaped, so a % or * in the parts also acts as
             // a wildcard.
+            // A dataset filter allows a wildcard only at the start or end of a pattern, so "ab%c%d"
+            // is checked as one LIKE for each part: 'ab%', '%c%' and '%d'. Inside a NOT the parts
+            // are joined with OR, as in VisitATQueryElementAnd.
+            if ( l_param.Trim('%').IndexOf('%') >= 0 ) {
+                String[] l_parts = l_param.Split('%');
+                String l_oper = (bool)m_not.Peek() ? " OR " : " AND ";
+                String l_compares = "";
+                for ( int i = 0; i < l_parts.Length; i++ ) {
+                    if ( l_parts[i].Length != 0 ) {
+                        l_compares += (l_compares.Length == 0 ? "" : l_oper)
+                            + BuildCompare(a_substring.Attribute, (i > 0 ? "%" : "") + l_parts[i] + (i < l_parts.Length - 1 ? "%" : ""), "LIKE");
+                    }
+                }
+                m_where = m_where + "( " + l_compares + " )";
+                return;
+            }
             m_where = m_where + BuildCompare(a_substring.Attribute, l_param, "LIKE");
         }
 

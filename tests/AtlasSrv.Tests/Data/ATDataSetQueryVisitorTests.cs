@@ -1,7 +1,9 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 
 using CALBEREL.Atlas.Data;
 using CALBEREL.Atlas.Query;
@@ -51,6 +53,20 @@ namespace CALBEREL.Atlas.Tests.Data
 			Assert.Equal(new[] { "O'Hara" }, Select(filter));
 			Assert.Equal("Name = 'O''Hara'", Filter(new ATQueryElementEqual("Name", "O'Hara"), true));
 			Assert.Equal("1=0", Filter(new ATQueryElementEqual("Unknown", "x")));
+
+			// numbers are written as the filter reads them, whatever the culture
+			CultureInfo l_culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				filter = Filter(new ATQueryElementLess("Age", 30.5));
+				Assert.Equal("Age < 30.5", filter);
+				Assert.Equal(new[] { "Bob", "Maria" }, Select(filter));
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = l_culture;
+			}
 		}
 
 		[Fact]
@@ -67,7 +83,14 @@ namespace CALBEREL.Atlas.Tests.Data
 			filter = Filter(new ATQueryElementNot(new ATQueryElementAnd(new ATQueryElementGreaterOrEqual("Age", 30), new ATQueryElementSubstring("Name", null, new[] { "ar" }, null))));
 			Assert.Equal("( NOT (Age >= 30) OR NOT (Name LIKE '%ar%') )", filter);
 			Assert.Equal(new[] { "Bob" }, Select(filter));
-			Assert.Equal("Name LIKE 'ab%c%d'", Filter(new ATQueryElementSubstring("Name", "ab", new[] { "c", "" }, "d")));
+
+			// a wildcard within a pattern is refused by the filter, so each part has its own LIKE
+			filter = Filter(new ATQueryElementSubstring("Name", "ma", new[] { "r", "" }, "a"));
+			Assert.Equal("( Name LIKE 'ma%' AND Name LIKE '%r%' AND Name LIKE '%a' )", filter);
+			Assert.Equal(new[] { "Maria" }, Select(filter));
+			filter = Filter(new ATQueryElementNot(new ATQueryElementSubstring("Name", "b", null, "b")));
+			Assert.Equal("( NOT (Name LIKE 'b%') OR NOT (Name LIKE '%b') )", filter);
+			Assert.Equal(new[] { "Maria", "O'Hara" }, Select(filter));
 		}
 
 		[Fact]
