@@ -43,9 +43,8 @@ namespace CALBEREL.Atlas.EfDataModel {
 
                 // RefIdIndex is a hash of RefId for the non-unique index. Equal RefIds always give
                 // the same index, but different RefIds can collide, so a lookup must still compare
-                // RefId. string.GetHashCode is not guaranteed to be stable across runtimes or
-                // processes, so stored values can go stale if the hashing changes.
-                RefIdIndex = m_refId.GetHashCode();
+                // RefId. The hash is worked out by RefIdHash, so every process gives the same value.
+                RefIdIndex = RefIdHash(m_refId);
             }
         }
 
@@ -56,6 +55,25 @@ namespace CALBEREL.Atlas.EfDataModel {
         public int? RefIdIndex {
             get;
             set;
+        }
+
+        /// <summary>
+        /// The hash that string.GetHashCode gives in a 64-bit .NET Framework process, as the stored
+        /// rows hold it, worked out here so that it does not change with the runtime or the bitness.
+        /// </summary>
+        private static int RefIdHash(string a_refId) {
+            unchecked {
+                int hash1 = 5381;
+                int hash2 = hash1;
+                for (int i = 0; i < a_refId.Length && a_refId[i] != '\0'; i += 2) {
+                    hash1 = ((hash1 << 5) + hash1) ^ a_refId[i];
+                    if (i + 1 == a_refId.Length || a_refId[i + 1] == '\0') {
+                        break;
+                    }
+                    hash2 = ((hash2 << 5) + hash2) ^ a_refId[i + 1];
+                }
+                return hash1 + (hash2 * 1566083941);
+            }
         }
 
 

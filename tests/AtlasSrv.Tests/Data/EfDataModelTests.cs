@@ -157,7 +157,8 @@ namespace CALBEREL.Atlas.Tests.Data
 			EfJournalContact contact = new EfJournalContact(Guid.NewGuid());
 			Assert.Null(contact.RefIdIndex);
 			contact.RefId = "abc";
-			Assert.Equal("abc".GetHashCode(), contact.RefIdIndex);
+			// the value that the stored rows hold, whatever the runtime
+			Assert.Equal(1099313834, contact.RefIdIndex);
 			contact.RefId = " ";
 			Assert.Null(contact.RefIdIndex);
 
