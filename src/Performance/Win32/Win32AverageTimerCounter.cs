@@ -20,7 +20,7 @@ namespace CALBEREL.Atlas.Performance.Win32
         public string Category { get; }
         public int Value => (int)_mainCounter.RawValue;
 
-        public Win32AverageTimerCounter(string category, string name)
+        public Win32AverageTimerCounter(string category, string name, string instanceName = "")
         {
             Name = name;
             Category = category;
@@ -28,11 +28,13 @@ namespace CALBEREL.Atlas.Performance.Win32
             _mainCounter = new PerformanceCounter(
                 category,
                 name, 
+                instanceName,
                 false);
 
             _baseCounter = new PerformanceCounter(
                 category, 
                 name + "Base", 
+                instanceName,
                 false);
         }
 

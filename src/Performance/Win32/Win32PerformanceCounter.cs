@@ -9,7 +9,8 @@ namespace CALBEREL.Atlas.Performance.Win32
     public class Win32PerformanceCounter : IPerformanceCounter
     {
         /// <summary>
-        /// A counter opened writable on the named category and counter, with no instance name.
+        /// A counter opened writable on the named category and counter, with the instance name
+        /// given, which is empty in a single-instance category.
         /// </summary>
         PerformanceCounter _counter;
         private bool _disposed = false;
@@ -26,7 +27,8 @@ namespace CALBEREL.Atlas.Performance.Win32
         /// </summary>
         /// <param name="category">The counter's category</param>
         /// <param name="name">The counter's name</param>
-        public Win32PerformanceCounter(string category,string name)
+        /// <param name="instanceName">The instance of a multi-instance category; empty for a single-instance one</param>
+        public Win32PerformanceCounter(string category,string name, string instanceName = "")
         {
             Name = name;
             Category = category;
@@ -34,6 +36,7 @@ namespace CALBEREL.Atlas.Performance.Win32
             _counter = new PerformanceCounter(
                 category, 
                 name, 
+                instanceName,
                 false);
         }
 

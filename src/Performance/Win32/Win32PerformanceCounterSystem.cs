@@ -73,6 +73,10 @@ namespace CALBEREL.Atlas.Performance.Win32
         {
             try
             {
+                // Tagged counters make the category multi-instance, where an untagged counter is
+                // opened under the "_Total" instance.
+                string instanceName = definition.HasTaggedCounters() ? TagHelper.GenerateInstanceName(null) : string.Empty;
+
                 // The tagged check comes first, so a tagged property is always a tagged template
                 // whatever counter type the attribute names.
                 if (isTagged)
@@ -87,20 +91,23 @@ namespace CALBEREL.Atlas.Performance.Win32
                 {
                     return new Win32AverageTimerCounter(
                         definition.CategoryName, 
-                        counterData.CounterName);
+                        counterData.CounterName,
+                        instanceName);
                 }
                 else if (counterData.CounterType == CounterType.SampleFraction)
                 {
                     return new Win32SampleFractionCounter(
                         definition.CategoryName,
-                        counterData.CounterName);
+                        counterData.CounterName,
+                        instanceName);
                 }
                 else
                 {
                     // Create a regular (non-tagged) performance counter
                     return new Win32PerformanceCounter(
                         definition.CategoryName, 
-                        counterData.CounterName);
+                        counterData.CounterName,
+                        instanceName);
                 }
             }
             catch (UnauthorizedAccessException ex)
@@ -133,7 +140,7 @@ namespace CALBEREL.Atlas.Performance.Win32
             // Check if any counters are tagged counters
             bool hasTaggedCounters = definition.HasTaggedCounters();
             // A single tagged property makes the whole category multi-instance, including its
-            // untagged counters.
+            // untagged counters, which InitializeCounter therefore opens under an instance name.
             var categoryType = hasTaggedCounters ? PerformanceCounterCategoryType.MultiInstance : PerformanceCounterCategoryType.SingleInstance;
 
             foreach (var counterProperty in counterProperties)

@@ -16,7 +16,7 @@ namespace CALBEREL.Atlas.Performance.Win32
         public string Category { get; }
         public int Value => (int)_mainCounter.RawValue;
 
-        public Win32SampleFractionCounter(string category, string name)
+        public Win32SampleFractionCounter(string category, string name, string instanceName = "")
         {
             Name = name;
             Category = category;
@@ -24,11 +24,13 @@ namespace CALBEREL.Atlas.Performance.Win32
             _mainCounter = new PerformanceCounter(
                 category,
                 name,
+                instanceName,
                 false);
 
             _baseCounter = new PerformanceCounter(
                 category,
                 name + "Base",
+                instanceName,
                 false);
         }
 
