@@ -33,7 +33,7 @@ namespace CALBEREL.Atlas.Log
 		public const string DefaultLogHandlerClass = "ATLogEventHandlerWinEvent";
 
 		private ATLogModules m_logModules = new ATLogModules();
-		private Hashtable m_assemblyModuleList = new Hashtable();
+		private Hashtable m_assemblyModuleList = Hashtable.Synchronized(new Hashtable());
 		#endregion
 
 		#region Constructor / Destructor
@@ -296,12 +296,13 @@ namespace CALBEREL.Atlas.Log
         private string GetModuleName(Assembly a_assembly)
         {
             // The cache is keyed by the assembly full name, so the attribute is read only once per
-            // assembly.
+            // assembly. Two threads that both miss write the same name, so the second write is
+            // harmless.
             string name = (string)m_assemblyModuleList[a_assembly.FullName];
             if (name == null)
             {
                 name = GetModuleNameRaw(a_assembly);
-                m_assemblyModuleList.Add(a_assembly.FullName, name);
+                m_assemblyModuleList[a_assembly.FullName] = name;
             }
             return name;
         }
