@@ -14,10 +14,19 @@ namespace CALBEREL.Atlas.Graph
             switch (graphAppPurpose)
             {
                 case GraphAppPurpose.ServerContactSync:
-                    // Every purpose needs Application-type permissions, not delegated ones.
+                    // The server purposes need Application-type permissions, as the server acts for
+                    // every user.
                     return new GraphAppPermissions(GraphAppPermissionType.Application, new HashSet<GraphPermission>
                     {
                         GraphPermission.ContactsRead
+                    });
+
+                case GraphAppPurpose.ClientCalendarSync:
+                    // The client reads the calendar of the user signed in to it, so it needs the
+                    // delegated permission only.
+                    return new GraphAppPermissions(GraphAppPermissionType.Delegated, new HashSet<GraphPermission>
+                    {
+                        GraphPermission.CalendarsRead
                     });
 
                 case GraphAppPurpose.ServerCalendarSync:

@@ -125,6 +125,7 @@ namespace CALBEREL.Atlas.Tests.Graph
 			Assert.False(l_permissions.Contains(GraphAppPermissionType.Delegated));
 			Assert.False(l_permissions.Contains(GraphAppPermissionFactory.Create(GraphAppPurpose.ServerContactSync)));
 			Assert.Equal(new[] { "CalendarsRead(Application)", "MailboxSettingsRead(Application)", "MailboxSettingsWrite(Application)" }, l_permissions.GetPermissionStrings());
+			Assert.Equal(new[] { "CalendarsRead(Delegated)" }, GraphAppPermissionFactory.Create(GraphAppPurpose.ClientCalendarSync).GetPermissionStrings());
 		}
 	}
 }
