@@ -29,9 +29,12 @@ namespace CALBEREL.Atlas
             {
                 m_queue.Clear();
                 m_dictionary.Clear();
-                // A fresh semaphore starting at zero, so counts left from before the clear do not
-                // wake waiters for entries that are gone.
-                m_semaphore = new Semaphore(0, Int32.MaxValue);
+                // The counts left from before the clear are taken, so they do not wake waiters for
+                // entries that are gone; the semaphore stays, so a waiter blocked on it still wakes
+                // for the next entry.
+                while (m_semaphore.WaitOne(0))
+                {
+                }
             }
         }
 

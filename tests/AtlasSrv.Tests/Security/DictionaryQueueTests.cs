@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Threading;
 
 using Xunit;
 
@@ -36,6 +37,16 @@ namespace CALBEREL.Atlas.Tests.Security
 			Assert.True(l_watch.ElapsedMilliseconds >= 250);
 			l_queue.Enqueue("b", 4);
 			Assert.Equal(4, l_queue.WaitForDequeue(TimeSpan.FromSeconds(1)));
+
+			// a waiter blocked before the clear still gets the next entry
+			int l_got = 0;
+			Thread l_waiter = new Thread(() => l_got = l_queue.WaitForDequeue(TimeSpan.FromSeconds(5)));
+			l_waiter.Start();
+			Thread.Sleep(200);
+			l_queue.Clear();
+			l_queue.Enqueue("c", 5);
+			Assert.True(l_waiter.Join(TimeSpan.FromSeconds(10)));
+			Assert.Equal(5, l_got);
 		}
 	}
 }
